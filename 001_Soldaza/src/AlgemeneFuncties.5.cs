@@ -466,5 +466,171 @@ namespace Soldaza
             StopDGVWaitAnimation(dgView);
         }
         #endregion
+        #region Hulpfuncties voor de datagridview
+        /// <summary>
+        /// Binds dt to the grid and sorts it on SortColumn when the table has it. Columns the grid
+        /// already had keep their visibility and width, since a rebind makes new columns. With
+        /// WritableColumns only those columns stay editable.
+        /// </summary>
+        public void SetDataGridViewTable(DataGridView dgView, DataTable dt, string SortColumn = "", ListSortDirection SortDirection = ListSortDirection.Ascending, List<string> WritableColumns = null)
+        {
+            if (dgView.InvokeRequired)
+            {
+                dgView.Invoke((MethodInvoker)delegate { SetDataGridViewTable(dgView, dt, SortColumn, SortDirection, WritableColumns); });
+                return;
+            }
+            Dictionary<string, Tuple<bool, int>> Kolommen = new Dictionary<string, Tuple<bool, int>>();
+            foreach (DataGridViewColumn Col in dgView.Columns)
+                Kolommen[Col.Name] = new Tuple<bool, int>(Col.Visible, Col.Width);
+            dgView.DataSource = dt;
+            foreach (DataGridViewColumn Col in dgView.Columns)
+            {
+                if (Kolommen.ContainsKey(Col.Name))
+                {
+                    Col.Visible = Kolommen[Col.Name].Item1;
+                    Col.Width = Kolommen[Col.Name].Item2;
+                }
+            }
+            if (!string.IsNullOrEmpty(SortColumn) && dgView.Columns.Contains(SortColumn))
+                dgView.Sort(dgView.Columns[SortColumn], SortDirection);
+            if (WritableColumns != null)
+                DGF_MakeColumnsWritable(ref dt, ref dgView, WritableColumns);
+        }
+
+        /// <summary>
+        /// Shows the columns named in VisibleColumns and hides every other column.
+        /// </summary>
+        public void DGF_HideColumns(DataGridView dgView, List<string> VisibleColumns)
+        {
+            foreach (DataGridViewColumn Col in dgView.Columns)
+                SetDataGridViewColumnVisibleonUIThread(Col, VisibleColumns.Contains(Col.Name));
+        }
+
+        /// <summary>
+        /// Makes the columns named in WritableColumns editable, in the table and in the grid, and
+        /// every other column read-only.
+        /// </summary>
+        public void DGF_MakeColumnsWritable(ref DataTable dt, ref DataGridView dgView, List<string> WritableColumns = null)
+        {
+            if (WritableColumns == null)
+                WritableColumns = new List<string>();
+            foreach (DataColumn Col in dt.Columns)
+                Col.ReadOnly = !WritableColumns.Contains(Col.ColumnName);
+            foreach (DataGridViewColumn Col in dgView.Columns)
+                SetDataGridViewColumnReadOnlyonUIThread(Col, !WritableColumns.Contains(Col.Name));
+        }
+
+        /// <summary>
+        /// Gives column VisibleColumns[i] the header text RenameColumns[i].
+        /// </summary>
+        public void DGF_RenameColumns(DataGridView dgView, List<string> VisibleColumns, List<string> RenameColumns)
+        {
+            for (int i = 0; i < VisibleColumns.Count && i < RenameColumns.Count; i++)
+            {
+                if (dgView.Columns.Contains(VisibleColumns[i]))
+                {
+                    DataGridViewColumn Col = dgView.Columns[VisibleColumns[i]];
+                    string Naam = RenameColumns[i];
+                    if (dgView.InvokeRequired)
+                        dgView.Invoke((MethodInvoker)delegate { Col.HeaderText = Naam; });
+                    else
+                        Col.HeaderText = Naam;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Aligns the header and the content of column i as the i-th entry of each list says.
+        /// </summary>
+        public void DGF_AlignColumns(DataGridView dgView, List<DataGridViewContentAlignment> ColumnHeaderAlignment, List<DataGridViewContentAlignment> ColumnContentAlignment)
+        {
+            for (int i = 0; i < dgView.Columns.Count; i++)
+            {
+                if (i < ColumnHeaderAlignment.Count)
+                    SetDataGridViewColumnHeaderAlignmentonUIThread(dgView.Columns[i], ColumnHeaderAlignment[i]);
+                if (i < ColumnContentAlignment.Count)
+                    SetDataGridViewColumnContentAlignmentonUIThread(dgView.Columns[i], ColumnContentAlignment[i]);
+            }
+        }
+
+        /// <summary>
+        /// Gives the row the back colour and a fore colour that stays readable on it.
+        /// </summary>
+        public void DGF_ColorRow(DataGridViewRow Row, Color Kleur)
+        {
+            DGF_ColorRow(Row, Kleur, GetForeColorForBackColor(Kleur));
+        }
+
+        public void DGF_ColorRow(DataGridViewRow Row, Color Achtergrond, Color Voorgrond)
+        {
+            SetDataGridViewRowBackcoloronUIThread(Row, Achtergrond);
+            SetDataGridViewRowForecoloronUIThread(Row, Voorgrond);
+        }
+
+        /// <summary>
+        /// Gives each row a selection colour derived from its own back colour, so coloured rows stay
+        /// recognisable while selected.
+        /// </summary>
+        public void DGF_KleurGeselecteerdeRegel(DataGridView dgView)
+        {
+            if (dgView.InvokeRequired)
+            {
+                dgView.Invoke((MethodInvoker)delegate { DGF_KleurGeselecteerdeRegel(dgView); });
+                return;
+            }
+            foreach (DataGridViewRow Row in dgView.Rows)
+            {
+                foreach (DataGridViewCell Cell in Row.Cells)
+                {
+                    Color Achtergrond = Cell.Style.BackColor.IsEmpty ? dgView.DefaultCellStyle.BackColor : Cell.Style.BackColor;
+                    Color Selectie = ChangeColorBrightness(Achtergrond, -0.25f);
+                    Cell.Style.SelectionBackColor = Selectie;
+                    Cell.Style.SelectionForeColor = GetForeColorForBackColor(Selectie);
+                }
+            }
+        }
+
+        public void DGF_KleurGeselecteerdeRegel(DataGridView dgView, Color Voorgrond, Color Achtergrond)
+        {
+            if (dgView.InvokeRequired)
+            {
+                dgView.Invoke((MethodInvoker)delegate { DGF_KleurGeselecteerdeRegel(dgView, Voorgrond, Achtergrond); });
+                return;
+            }
+            dgView.DefaultCellStyle.SelectionForeColor = Voorgrond;
+            dgView.DefaultCellStyle.SelectionBackColor = Achtergrond;
+            foreach (DataGridViewRow Row in dgView.Rows)
+            {
+                foreach (DataGridViewCell Cell in Row.Cells)
+                {
+                    SetDataGridViewCellSelectionForecoloronUIThread(Cell, Voorgrond);
+                    Cell.Style.SelectionBackColor = Achtergrond;
+                }
+            }
+        }
+
+        /// <summary>
+        /// While the grid is being filled (and hidden), its parent shows the wait cursor.
+        /// </summary>
+        public void StartDGVWaitAnimation(DataGridView dgView)
+        {
+            if (dgView.Parent == null)
+                return;
+            if (dgView.InvokeRequired)
+                dgView.Invoke((MethodInvoker)delegate { dgView.Parent.UseWaitCursor = true; });
+            else
+                dgView.Parent.UseWaitCursor = true;
+        }
+
+        public void StopDGVWaitAnimation(DataGridView dgView)
+        {
+            if (dgView.Parent == null)
+                return;
+            if (dgView.InvokeRequired)
+                dgView.Invoke((MethodInvoker)delegate { dgView.Parent.UseWaitCursor = false; });
+            else
+                dgView.Parent.UseWaitCursor = false;
+        }
+        #endregion
     }
 }

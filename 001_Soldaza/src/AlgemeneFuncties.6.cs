@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Data;
 using System.Data.SqlClient;
-using System.Management.Automation;
 using ZXing;
 
 
@@ -1047,8 +1046,115 @@ namespace Soldaza
             }
         }
 
+        public void SetDataGridViewCellBackcoloronUIThread(DataGridViewCell Cell, Color Kleur)
+        {
+            if (Cell != null)
+            {
+                try
+                {
+                    if (Cell.DataGridView.InvokeRequired)
+                        Cell.DataGridView.Invoke(new SetDataGridCellForecolor(SetDataGridViewCellBackcoloronUIThread), new object[] { Cell, Kleur });
+                    else
+                    {
+                        if (Cell.Style.BackColor != Kleur)
+                        {
+                            Cell.Style.BackColor = Kleur;
+                        }
+                    }
+                }
+                catch (Exception e) { ; }
+            }
+        }
+
+        public void SetDataGridViewCellValueonUIThread(DataGridViewCell Cell, object Value)
+        {
+            if (Cell != null)
+            {
+                try
+                {
+                    if (Cell.DataGridView.InvokeRequired)
+                        Cell.DataGridView.Invoke(new SetDataGridCellValue(SetDataGridViewCellValueonUIThread), new object[] { Cell, Value });
+                    else
+                    {
+                        Cell.Value = Value;
+                    }
+                }
+                catch (Exception e) { ; }
+            }
+        }
+
+        public void SetDataGridViewCellToolTipTextonUIThread(DataGridViewCell Cell, string Text)
+        {
+            if (Cell != null)
+            {
+                try
+                {
+                    if (Cell.DataGridView.InvokeRequired)
+                        Cell.DataGridView.Invoke(new SetDataGridCellText(SetDataGridViewCellToolTipTextonUIThread), new object[] { Cell, Text });
+                    else
+                    {
+                        Cell.ToolTipText = Text;
+                    }
+                }
+                catch (Exception e) { ; }
+            }
+        }
+
+        public void SetDataGridViewColumnFrozenonUIThread(DataGridViewColumn Col, bool Frozen)
+        {
+            if (Col != null)
+            {
+                try
+                {
+                    if (Col.DataGridView.InvokeRequired)
+                        Col.DataGridView.Invoke(new SetDataGridColumnVisible(SetDataGridViewColumnFrozenonUIThread), new object[] { Col, Frozen });
+                    else
+                    {
+                        Col.Frozen = Frozen;
+                    }
+                }
+                catch (Exception e) { ; }
+            }
+        }
+
         #endregion
+
+        /// <summary>
+        /// A QR code of the given size in pixels.
+        /// </summary>
+        public Image QRGen(string Inhoud, int Breedte, int Hoogte)
+        {
+            BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = Breedte, Height = Hoogte, Margin = 1 } };
+            return writer.Write(Inhoud);
+        }
 
 
     }
+    public delegate object GetComboBoxGetSelectedValue(ComboBox cbDoel);
+    public delegate void GetComboBoxSetSelectedValue(ComboBox cbDoel, object Value);
+    public delegate void GetComboBoxSetSelectedText(ComboBox cbDoel, string Value);
+    public delegate void SetComboBoxItemsFromDataTable(ComboBox cbDoel, DataTable dtInput, string DisplayMember, string ValueMember);
+    public delegate void InsertItemListbox(ListBox ctrl, string Text, int Location);
+    public delegate void AddItemListbox(ListBox ctrl, string Text);
+    public delegate void SetWebBrowserDocumentText(WebBrowser ctrl, string Text);
+    public delegate void SetControlIntValue(Control ctrl, int Value);
+    public delegate void SetControlObjectValue(Control ctrl, object Value);
+    public delegate void SetControlText(Control ctrl, string Text);
+    public delegate void SetControlRTF(RichTextBox ctrl, string Text);
+    public delegate void SetControlVisible(Control ctrl, bool Visible);
+    public delegate void SetDataGridColumnReadOnly(DataGridViewColumn Col, bool ReadOnly);
+    public delegate void SetDataGridColumnVisible(DataGridViewColumn Col, bool Visible);
+    public delegate void SetDataGridColumnAligment(DataGridViewColumn Col, DataGridViewContentAlignment Alignemt);
+    public delegate void SetDataGridViewAligment(DataGridView dgView, DataGridViewContentAlignment Alignemt);
+    public delegate void SetControlEnabled(Control ctrl, bool Enabled);
+    public delegate void SetCheckBoxChecked(CheckBox ctrl, bool Checked);
+    public delegate void SetPictureBoxImage(PictureBox ctrl, Image Beeld);
+    public delegate void SetControlBackcolor(Control ctrl, Color Kleur);
+    public delegate void SetControlForecolor(Control ctrl, Color Kleur);
+    public delegate void SetControlTag(Control ctrl, object Tag);
+    public delegate void SetDataGridRowForecolor(DataGridViewRow Row, Color Kleur);
+    public delegate void SetDataGridRowBackcolor(DataGridViewRow Row, Color Kleur);
+    public delegate void SetDataGridCellForecolor(DataGridViewCell Cell, Color Kleur);
+    public delegate void SetDataGridCellValue(DataGridViewCell Cell, object Value);
+    public delegate void SetDataGridCellText(DataGridViewCell Cell, string Text);
 }

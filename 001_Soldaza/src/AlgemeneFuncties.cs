@@ -6,8 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Management;
-using System.Management.Automation;
-using System.Management.Automation.Runspaces;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -22,19 +20,24 @@ using System.Windows.Forms;
 using System.Data;
 using System.Security.Cryptography;
 using echo = System.Console;
-using PDFEngine.Classes;
 using System.Xml;
 using System.Net.Mail;
 
 namespace Soldaza {
   public partial class AlgemeneFuncties {
-    Runspace runspace;
-    RunspaceConfiguration runspaceConfiguration;
     Dictionary<string, object> UserObjects;
+    /// <summary>Upper-case names of the development machines.</summary>
+    public List<string> BartsDevelopmentMachines = new List<string>();
+    /// <summary>Source under which SchrijfNaarLog writes to the event log.</summary>
+    public string ServiceName = "Soldaza";
+    /// <summary>Event IDs that SchrijfNaarLog passes for the parts of an application.</summary>
+    public static class LogApplicationControl {
+      public const int Form1 = 1;
+    }
     public bool IsThisBartsComputer() {
       return BartsDevelopmentMachines.Contains(Environment.MachineName.ToUpper());
     }
-    public void SchrijfNaarLog(string TextVoorLog, EventLogEntryType EntryType, int eventID, Boolean LogToEventLog = false) {
+    public void SchrijfNaarLog(string TextVoorLog, EventLogEntryType EntryType, int eventID = 0, Boolean LogToEventLog = false) {
       try {
         // The Windows event log takes event IDs only as far as 65535, so larger IDs wrap. Example:
         // 70000 is written as 4464.
@@ -737,6 +740,127 @@ namespace Soldaza {
         }
       }
       return returnValue;
+    }
+    public String GetWebpageContent(String URL) {
+      using (WebClient client = new WebClient()) {
+        client.Encoding = Encoding.UTF8;
+        return client.DownloadString(URL);
+      }
+    }
+    /// <summary>
+    /// Millimetres to PDF points (1 inch = 25.4 mm = 72 points).
+    /// </summary>
+    public double mmPDF(double mm) {
+      return mm * 72 / 25.4;
+    }
+    /// <summary>
+    /// Parses both invariant text ("1234.5") and the program's own current-culture output
+    /// ("1.234,50", "1 234,50"), independently of the culture. With both '.' and ',' the right-most
+    /// one is the decimal separator; a single kind that occurs more than once is grouping. Empty or
+    /// invalid text gives 0.
+    /// </summary>
+    public double DoubleParse(String Getal) {
+      if (Getal == null) return 0;
+      String s = Getal.Replace("°", "").Replace(" ", "").Replace("\u00A0", "").Replace("\u202F", "").Trim();
+      int punt = s.LastIndexOf('.'), komma = s.LastIndexOf(',');
+      if (punt >= 0 && komma >= 0) {
+        s = punt > komma ? s.Replace(",", "") : s.Replace(".", "").Replace(",", ".");
+      } else if (komma >= 0) {
+        s = s.IndexOf(',') != komma ? s.Replace(",", "") : s.Replace(",", ".");
+      } else if (punt >= 0 && s.IndexOf('.') != punt) {
+        s = s.Replace(".", "");
+      }
+      double returnValue;
+      return Double.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out returnValue) ? returnValue : 0;
+    }
+    /// <summary>
+    /// Whole numbers: grouping characters ('.', ',', '-' between digits, spaces) are skipped, so a
+    /// national number typed as "85.07.30-033.61" parses; a leading '-' keeps the sign. Empty or
+    /// invalid text gives 0.
+    /// </summary>
+    public Int64 Int64Parse(String Getal) {
+      if (Getal == null) return 0;
+      String s = Getal.Trim();
+      bool negatief = s.StartsWith("-");
+      s = Regex.Replace(negatief ? s.Substring(1) : s, "[\\s\u00A0\u202F.,'-]", "");
+      Int64 returnValue;
+      if (!Int64.TryParse(s, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out returnValue)) return 0;
+      return negatief ? -returnValue : returnValue;
+    }
+    public int intParse(String Getal) {
+      Int64 returnValue = Int64Parse(Getal);
+      return returnValue > int.MaxValue || returnValue < int.MinValue ? 0 : (int)returnValue;
+    }
+    /// <summary>
+    /// Unpacks GZip or zlib data, and otherwise raw Deflate data.
+    /// </summary>
+    public byte[] Decompress(byte[] Data) {
+      using (MemoryStream input = new MemoryStream(Data))
+      using (MemoryStream output = new MemoryStream()) {
+        Stream unpack;
+        if (Data.Length > 1 && Data[0] == 0x1F && Data[1] == 0x8B) unpack = new System.IO.Compression.GZipStream(input, System.IO.Compression.CompressionMode.Decompress);
+        else {
+          // zlib data has a two-byte header before the Deflate stream.
+          if (Data.Length > 1 && (Data[0] & 0x0F) == 8 && ((Data[0] << 8) | Data[1]) % 31 == 0) input.Position = 2;
+          unpack = new System.IO.Compression.DeflateStream(input, System.IO.Compression.CompressionMode.Decompress);
+        }
+        using (unpack) unpack.CopyTo(output);
+        return output.ToArray();
+      }
+    }
+    #region Geo services (base address in the appSettings value GeoServiceUrl)
+    String GeoServiceUrl() {
+      return (System.Configuration.ConfigurationManager.AppSettings["GeoServiceUrl"] ?? "").TrimEnd('/');
+    }
+    static String GeoGetal(double Getal) {
+      return Getal.ToString("0.0######", System.Globalization.CultureInfo.InvariantCulture);
+    }
+    /// <summary>
+    /// Returns {latitude, longitude} of an address, {0, 0} when it is not found.
+    /// </summary>
+    public double[] GetGeoLocationForAddress(String Address) {
+      try {
+        String response = GetWebpageContent(GeoServiceUrl() + "/search?format=json&q=" + Uri.EscapeDataString(Address));
+        Match lat = Regex.Match(response, "\"lat\"\\s*:\\s*\"?(?<v>-?[0-9.]+)");
+        Match lon = Regex.Match(response, "\"lon\"\\s*:\\s*\"?(?<v>-?[0-9.]+)");
+        if (lat.Success && lon.Success) return new double[] { DoubleParse(lat.Groups["v"].Value), DoubleParse(lon.Groups["v"].Value) };
+      } catch (Exception) {
+      }
+      return new double[] { 0, 0 };
+    }
+    /// <summary>
+    /// Returns the address at a position, "" when none is found.
+    /// </summary>
+    public String GetAddressForGeoLocation(double Latitude, double Longitude, String Language = "") {
+      try {
+        String response = GetWebpageContent(GeoServiceUrl() + "/reverse?format=json&lat=" + GeoGetal(Latitude) + "&lon=" + GeoGetal(Longitude) + (Language != "" ? "&accept-language=" + Uri.EscapeDataString(Language) : ""));
+        Match name = Regex.Match(response, "\"display_name\"\\s*:\\s*\"(?<v>(\\\\.|[^\"\\\\])*)\"");
+        if (name.Success) return Regex.Unescape(name.Groups["v"].Value);
+      } catch (Exception) {
+      }
+      return "";
+    }
+    /// <summary>
+    /// Returns {metres, seconds} of the driving route between two positions, an empty array when
+    /// there is none.
+    /// </summary>
+    public int[] GetdrivingDistanceBetweenPoints(double Latitude1, double Longitude1, double Latitude2, double Longitude2) {
+      try {
+        String response = GetWebpageContent(GeoServiceUrl() + "/route/v1/driving/" + GeoGetal(Longitude1) + "," + GeoGetal(Latitude1) + ";" + GeoGetal(Longitude2) + "," + GeoGetal(Latitude2) + "?overview=false");
+        Match distance = Regex.Match(response, "\"distance\"\\s*:\\s*(?<v>[0-9.]+)");
+        Match duration = Regex.Match(response, "\"duration\"\\s*:\\s*(?<v>[0-9.]+)");
+        if (distance.Success && duration.Success) return new int[] { (int)Math.Round(DoubleParse(distance.Groups["v"].Value)), (int)Math.Round(DoubleParse(duration.Groups["v"].Value)) };
+      } catch (Exception) {
+      }
+      return new int[] { };
+    }
+    #endregion
+  }
+  public class ComboboxItem {
+    public String Text { get; set; }
+    public object Value { get; set; }
+    public override String ToString() {
+      return Text;
     }
   }
 }
