@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace Soldaza
@@ -38,10 +39,10 @@ namespace Soldaza
         {
             XNamespace ns = PresenceRegistrationSchemasNamespace;
             XElement xml = new XElement(ns + "PresenceRegistrationSubmitted");
-            if (!string.IsNullOrWhiteSpace(INSS)) xml.Add(new XElement(ns + "INSS", INSS.Trim()));
-            if (!string.IsNullOrWhiteSpace(CompanyID)) xml.Add(new XElement(ns + "CompanyID", CompanyID.Trim()));
-            if (!string.IsNullOrWhiteSpace(WorkplaceId)) xml.Add(new XElement(ns + "WorkplaceId", WorkplaceId.Trim()));
-            xml.Add(new XElement(ns + "RegistrationDate", RegistrationDate.ToString("yyyy-MM-dd")));
+            if (!string.IsNullOrWhiteSpace(INSS)) xml.Add(new XElement(ns + "INSS", INSS));
+            if (!string.IsNullOrWhiteSpace(CompanyID)) xml.Add(new XElement(ns + "CompanyID", CompanyID));
+            if (!string.IsNullOrWhiteSpace(WorkplaceId)) xml.Add(new XElement(ns + "WorkplaceId", WorkplaceId));
+            xml.Add(new XElement(ns + "RegistrationDate", RegistrationDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)));
             xml.Add(new XElement(ns + "ClientPresenceRegistrationReference", InternalReference));
             return xml;
         }

@@ -115,30 +115,30 @@ namespace Build_App_Windows_Client
 						PdfSharp.Drawing.XPdfFontOptions unicode = new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEmbedding.Default);
 
 						// Fonts
-						PdfSharp.Drawing.XFont fontOrbitron14 = new PdfSharp.Drawing.XFont("Orbitron", 14, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontOrbitron20 = new PdfSharp.Drawing.XFont("Orbitron", 20, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri11 = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri11B = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Bold, unicode);
-						PdfSharp.Drawing.XFont fontCalibri11R = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri11RB = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyle.Bold, unicode);
-						PdfSharp.Drawing.XFont fontCalibri6 = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri6B = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyle.Bold, unicode);
-						PdfSharp.Drawing.XFont fontCalibri9 = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri9B = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyle.Bold, unicode);
+						PdfSharp.Drawing.XFont fontOrbitron14 = new PdfSharp.Drawing.XFont("Orbitron", 14, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontOrbitron20 = new PdfSharp.Drawing.XFont("Orbitron", 20, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri11 = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri11B = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri11R = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri11RB = new PdfSharp.Drawing.XFont("Calibri", 11, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri6 = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri6B = new PdfSharp.Drawing.XFont("Calibri", 6, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri9 = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri9B = new PdfSharp.Drawing.XFont("Calibri", 9, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
 
-						PdfSharp.Drawing.XFont fontCalibri13 = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri13B = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyle.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri13 = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri13B = new PdfSharp.Drawing.XFont("Calibri", 13, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
 
-						PdfSharp.Drawing.XFont fontCalibri16 = new PdfSharp.Drawing.XFont("Calibri", 16, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri16B = new PdfSharp.Drawing.XFont("Calibri", 16, PdfSharp.Drawing.XFontStyle.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri16 = new PdfSharp.Drawing.XFont("Calibri", 16, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri16B = new PdfSharp.Drawing.XFont("Calibri", 16, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
 
-						PdfSharp.Drawing.XFont fontCalibri22 = new PdfSharp.Drawing.XFont("Calibri", 22, PdfSharp.Drawing.XFontStyle.Regular, unicode);
-						PdfSharp.Drawing.XFont fontCalibri22B = new PdfSharp.Drawing.XFont("Calibri", 22, PdfSharp.Drawing.XFontStyle.Bold, unicode);
+						PdfSharp.Drawing.XFont fontCalibri22 = new PdfSharp.Drawing.XFont("Calibri", 22, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri22B = new PdfSharp.Drawing.XFont("Calibri", 22, PdfSharp.Drawing.XFontStyleEx.Bold, unicode);
 
-						PdfSharp.Drawing.XFont fontOrbitron150 = new PdfSharp.Drawing.XFont("Orbitron", 150, PdfSharp.Drawing.XFontStyle.Regular, unicode);
+						PdfSharp.Drawing.XFont fontOrbitron150 = new PdfSharp.Drawing.XFont("Orbitron", 150, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
 
 						//Other
-						PdfSharp.Drawing.XFont fontCalibri5 = new PdfSharp.Drawing.XFont("Calibri", 5, PdfSharp.Drawing.XFontStyle.Regular, unicode);
+						PdfSharp.Drawing.XFont fontCalibri5 = new PdfSharp.Drawing.XFont("Calibri", 5, PdfSharp.Drawing.XFontStyleEx.Regular, unicode);
 
 						PdfSharp.Drawing.Layout.XTextFormatter tf = new PdfSharp.Drawing.Layout.XTextFormatter(gfx);
 
@@ -147,8 +147,8 @@ namespace Build_App_Windows_Client
 
 						// The two title boxes sit side by side, each 95 mm wide, covering 10 to
 						// 105 mm and 105 to 200 mm.
-						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
 						tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
 						tf.DrawString(choice.Value, fontCalibri16B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -164,7 +164,7 @@ namespace Build_App_Windows_Client
 						tf.DrawString(lang == "FR" ? "Localisation" : "Lokatie", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[3]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(pdfResA4XW[4] - pdfResA4X[3]), GeneralFunctions.mmPDF(7))); //Locatie
 						tf.DrawString(lang == "FR" ? "Prestation" : "Gepresteerd", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[5]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(pdfResA4XW[8] - pdfResA4X[5]), GeneralFunctions.mmPDF(7))); //Prestation
 
-						gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5));
+						gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5));
 
 						tf.DrawString(lang == "FR" ? "Se" : "Wk", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[0]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[0] - pdfResA4X[0]), GeneralFunctions.mmPDF(7)));
 						tf.DrawString(lang == "FR" ? "Jr" : "Dag", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[1]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[1] - pdfResA4X[1]), GeneralFunctions.mmPDF(7)));
@@ -178,10 +178,10 @@ namespace Build_App_Windows_Client
 
 						// These short separators sit only in the caption row between 20 and 24.5
 						// mm, and split the two spanning captions from their neighbours.
-						gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(24.5));
-						gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(24.5));
+						gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(24.5));
+						gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(24.5));
 
-						gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+						gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
 
 						float height = 29;//All text cells are pdf.TextFormatter so they don't need a boxsize, but we need to keep track of the current height here
 						double totPresent = 0;
@@ -213,11 +213,11 @@ namespace Build_App_Windows_Client
 									//Dagtotaal
 									foreach (float lineWith in pdfResA4Width)
 									{
-										gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height + lineHeight));
+										gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height + lineHeight));
 									}
 
 									gfx.DrawRectangle(PdfSharp.Drawing.XBrushes.WhiteSmoke, GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
-									gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
+									gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
 									tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Left;
 									tf.DrawString(lang == "FR" ? "Total du jour:" : "Dagtotaal:", fontCalibri11, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[2]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(pdfResA4XW[2] - pdfResA4X[2]), GeneralFunctions.mmPDF(lineHeight)));
 									tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Right;
@@ -264,8 +264,8 @@ namespace Build_App_Windows_Client
 										// A band that starts right under the header (29 mm) uses
 										// the header line's 0.75 pen, so the two lines look like
 										// one.
-										gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, line == 29 ? 0.75 : 0.7), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
-										gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height + lineHeight));
+										gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, line == 29 ? 0.75 : 0.7), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
+										gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height + lineHeight));
 									}
 
 									lastWeek = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(last, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
@@ -278,7 +278,7 @@ namespace Build_App_Windows_Client
 									// For a day in the same week, the separator starts at 15 mm,
 									// after the week column, so the grey week strip stays
 									// unbroken.
-									gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(height));
+									gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(height));
 								}
 							}
 
@@ -325,17 +325,17 @@ namespace Build_App_Windows_Client
 									tf.DrawString(lastWeek.ToString(), fontCalibri11B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[0] - 0.5), GeneralFunctions.mmPDF(height - (height - line) / 2 - (pdfResA4XW[0] - pdfResA4X[0]) + 0.5), GeneralFunctions.mmPDF(pdfResA4XW[0] - pdfResA4X[0]), GeneralFunctions.mmPDF(height - line)));
 									gfx.Restore(state);
 
-									gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, line == 29 ? 0.75 : 0.7), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
+									gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, line == 29 ? 0.75 : 0.7), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
 									// Unlike the week change, this line stops at height because no
 									// further row follows on this page.
-									gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height));
+									gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height));
 								}
 								// The heavy outer frame runs from the header (20 mm) to the last
 								// row drawn on this page.
-								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(height - 20));
+								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(height - 20));
 								foreach (float lineWith in pdfResA4Width)
 								{
-									gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height));
+									gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height));
 								}
 								// On the new page, the column lines start again just under the
 								// header captions.
@@ -355,8 +355,8 @@ namespace Build_App_Windows_Client
 								tf = new PdfSharp.Drawing.Layout.XTextFormatter(gfx);
 
 								//Koptekst tabel
-								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+								gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
 								tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
 								tf.DrawString(choice.Value, fontCalibri16B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -369,7 +369,7 @@ namespace Build_App_Windows_Client
 								tf.DrawString(lang == "FR" ? "Localisation" : "Lokatie", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[3]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(pdfResA4XW[4] - pdfResA4X[3]), GeneralFunctions.mmPDF(7))); //Locatie
 								tf.DrawString(lang == "FR" ? "Prestation" : "Gepresteerd", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[5]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(pdfResA4XW[8] - pdfResA4X[5]), GeneralFunctions.mmPDF(7))); //Prestation
 
-								gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5));
+								gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5));
 
 								tf.DrawString(lang == "FR" ? "Se" : "Wk", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[0]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[0] - pdfResA4X[0]), GeneralFunctions.mmPDF(7)));
 								tf.DrawString(lang == "FR" ? "Jr" : "Dag", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[1]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[1] - pdfResA4X[1]), GeneralFunctions.mmPDF(7)));
@@ -381,10 +381,10 @@ namespace Build_App_Windows_Client
 								tf.DrawString(lang == "FR" ? "Pauses" : "Pauzes", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[7]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[7] - pdfResA4X[7]), GeneralFunctions.mmPDF(7)));
 								tf.DrawString(lang == "FR" ? "Total" : "Totaal", fontCalibri6B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[8]), GeneralFunctions.mmPDF(25.5), GeneralFunctions.mmPDF(pdfResA4XW[8] - pdfResA4X[8]), GeneralFunctions.mmPDF(7)));
 
-								gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(24.5));
-								gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(24.5));
+								gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[2]), GeneralFunctions.mmPDF(24.5));
+								gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(pdfResA4Width[4]), GeneralFunctions.mmPDF(24.5));
 
-								gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+								gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
 
 								// Rows on the new page start under the header line at 29 mm, and a
 								// week band that continues restarts there too.
@@ -406,8 +406,8 @@ namespace Build_App_Windows_Client
 							tf.DrawString(lastWeek.ToString(), fontCalibri11B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[0]), GeneralFunctions.mmPDF(height - (height - line - lineHeight) / 2 - (pdfResA4XW[0] - pdfResA4X[0]) + 0.5), GeneralFunctions.mmPDF(pdfResA4XW[0] - pdfResA4X[0]), GeneralFunctions.mmPDF(height - line + lineHeight)));
 							gfx.Restore(state);
 
-							gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.70), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
-							gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height));
+							gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.70), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(line), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(line));
+							gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(24.5), GeneralFunctions.mmPDF(pdfResA4Width[0]), GeneralFunctions.mmPDF(height));
 						}
 						lastWeek = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(last, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
 
@@ -415,23 +415,23 @@ namespace Build_App_Windows_Client
 						//Dagtotaal
 						foreach (float lineWith in pdfResA4Width)
 						{
-							gfx.DrawLine(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height + lineHeight));
+							gfx.DrawLine(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(lineBegin), GeneralFunctions.mmPDF(lineWith), GeneralFunctions.mmPDF(height + lineHeight));
 						}
 						gfx.DrawRectangle(PdfSharp.Drawing.XBrushes.WhiteSmoke, GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
-						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
+						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 0.5), GeneralFunctions.mmPDF(pdfResA4Width[1]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[1]), GeneralFunctions.mmPDF(lineHeight));
 						tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Left;
 						tf.DrawString(lang == "FR" ? "Total du jour:" : "Dagtotaal:", fontCalibri11, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[2]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(pdfResA4XW[2] - pdfResA4X[2]), GeneralFunctions.mmPDF(lineHeight)));
 						tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Right;
 						tf.DrawString(totWorkedDay.ToString("N2"), fontCalibri11B, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(pdfResA4X[8]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(pdfResA4XW[8] - pdfResA4X[8]), GeneralFunctions.mmPDF(lineHeight)));
 						// The outer frame of the last page includes the final day-total row, which
 						// is why lineHeight is added to its height.
-						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(height - 20 + lineHeight));
+						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(height - 20 + lineHeight));
 
 						height += lineHeight;
 						lineBegin = height;
 						// The grand total box covers the last two columns, from 180 mm
 						// (pdfResA4Width[7]) to the 200 mm right edge, and is 6 mm tall.
-						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Black, 1.5), GeneralFunctions.mmPDF(pdfResA4Width[7]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[7]), GeneralFunctions.mmPDF(6));
+						gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Black, 1.5), GeneralFunctions.mmPDF(pdfResA4Width[7]), GeneralFunctions.mmPDF(height), GeneralFunctions.mmPDF(200 - pdfResA4Width[7]), GeneralFunctions.mmPDF(6));
 
 						// This nudge of 0.5 mm places the grand total text inside the box drawn
 						// just above.

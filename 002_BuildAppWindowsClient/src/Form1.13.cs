@@ -8,7 +8,6 @@ using System.IO;
 using System.Globalization;
 using System.Diagnostics;
 
-using Soldaza.Model;
 using Build_App_Windows_Client.LinkToServer;
 
 using PdfSharp.Pdf;
@@ -122,8 +121,8 @@ namespace Build_App_Windows_Client
                         // Sentinel meaning "no day seen yet". Its year 1900 is what line 138
                         // tests, so the first row starts a day without flushing an empty one.
                         DateTime vlMilestone = new DateTime(1900, 01, 01);
-                        xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                        xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                         //Upper part:
                         tfTmp.Alignment = XParagraphAlignment.Center;
                         // The social security code is only appended when the option is checked and
@@ -165,7 +164,7 @@ namespace Build_App_Windows_Client
                                 {
                                     // Closes the vertical day-column lines from the top of the
                                     // finished day down to the current position.
-                                    foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopDayRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
+                                    foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopDayRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                                     if ((vlTempStartTouringInMinutesAfter6.Count > 0) || (vlTempStartTouringInMinutesAfter6Alkleuraantal.Count > 0))
                                     {
                                         //Draw grid:
@@ -195,14 +194,14 @@ namespace Build_App_Windows_Client
                                             // sits on the tick. The % 24 keeps times past midnight
                                             // showing 0, 1, 2 and so on.
                                             tfTmp.DrawString(((fPos / 60) % 24).ToString("N0"), fCalibriBoldTinyTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - 30 - vlMin))), GeneralFunctions.mmPDF(vlTop + 0.5f), GeneralFunctions.mmPDF(vlInMinutes * 60), GeneralFunctions.mmPDF(vlTop + 2.5f)));
-                                            xGraph.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 4), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 17));
+                                            xGraph.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 4), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 17));
                                         }
                                         // Shaded bands at 5, 8, 11 and 14 mm below the day top.
                                         // They match the row offsets chosen at line 221 and the
                                         // punch row at 13.8/14 mm.
                                         for (int iPosMore = 5; iPosMore <= 14; iPosMore += 3)
                                         {
-                                            xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, Color.DarkGray)), GeneralFunctions.mmPDF(vlGridInCM[2]), GeneralFunctions.mmPDF(vlTop + iPosMore), GeneralFunctions.mmPDF(vlInMinutes * (vlMax - vlMin)), GeneralFunctions.mmPDF(2));
+                                            xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(75, XColors.DarkGray)), GeneralFunctions.mmPDF(vlGridInCM[2]), GeneralFunctions.mmPDF(vlTop + iPosMore), GeneralFunctions.mmPDF(vlInMinutes * (vlMax - vlMin)), GeneralFunctions.mmPDF(2));
                                         }
                                         tfTmp.Alignment = XParagraphAlignment.Left;
                                         tfTmp.DrawString((vlLanguage == "NL" ? "Ter Plaatse" : "Sur Place"), fCalibriBoldMiniTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + 0.5f), GeneralFunctions.mmPDF(vlTop + 5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(2)));
@@ -219,8 +218,8 @@ namespace Build_App_Windows_Client
                                             // A translucent rectangle 0.2 mm larger on each side
                                             // is drawn first as a halo. The solid bar at line 176
                                             // is then painted over it.
-                                            xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + 13.8f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
-                                            xGraph.DrawRectangle(new XSolidBrush(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])), GeneralFunctions.mmPDF(2));
+                                            xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + 13.8f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
+                                            xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(vlTempColorKleurWorkDelineAlkleuraantal[iLijn].ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])), GeneralFunctions.mmPDF(2));
                                             // Start and end times are only written when the bar is
                                             // at least 10 mm wide. Two 4.5 mm labels plus margins
                                             // would not fit in less.
@@ -232,21 +231,21 @@ namespace Build_App_Windows_Client
                                                 DateTime vlX = DateTime.Now.Date.AddMinutes(vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn]);
                                                 DateTime vlY = DateTime.Now.Date.AddMinutes(vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn]);
                                                 tfTmp.Alignment = XParagraphAlignment.Left;
-                                                tfTmp.DrawString(vlX.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) + 0.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                                tfTmp.DrawString(vlX.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) + 0.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                                 tfTmp.Alignment = XParagraphAlignment.Right;
-                                                tfTmp.DrawString(vlY.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 5.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                                tfTmp.DrawString(vlY.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 5.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                             }
                                         }
                                         for (int iLijn = 0; iLijn < vlTempStartTouringInMinutesAfter6.Count; iLijn++)
                                         {
-                                            xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, vlTempColorKleurWorkDeline[iLijn])), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn] - 0.20f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
-                                            xGraph.DrawRectangle(new XSolidBrush(vlTempColorKleurWorkDeline[iLijn]), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2));
+                                            xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, vlTempColorKleurWorkDeline[iLijn]).ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn] - 0.20f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
+                                            xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(vlTempColorKleurWorkDeline[iLijn].ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2));
                                             // Text is only placed inside bars of at least 2 mm, so
                                             // very short bars stay unlabelled.
                                             if (vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn]) >= 2)
                                             {
                                                 tfTmp.Alignment = XParagraphAlignment.Center;
-                                                tfTmp.DrawString(vlTempTextInKleurWorkDeel[iLijn], fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDeline[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2)));
+                                                tfTmp.DrawString(vlTempTextInKleurWorkDeel[iLijn], fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDeline[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2)));
                                             }
                                         }
                                     }
@@ -323,12 +322,12 @@ namespace Build_App_Windows_Client
                                     tfTmp.Alignment = XParagraphAlignment.Center;
                                     tfTmp.DrawString(vlHoeveelsteWeek.ToString(), fCalibriBoldHeaderTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[0] - 0.5f), GeneralFunctions.mmPDF(vlTop - ((vlTop - vlTopStatusRectangleInMM) / 2) - (vlGraphInCM[0] - vlGridInCM[0]) + 0.5f), GeneralFunctions.mmPDF(vlGraphInCM[0] - vlGridInCM[0]), GeneralFunctions.mmPDF(vlTop - vlTopStatusRectangleInMM)));
                                     xGraph.Restore(gState3);
-                                    xGraph.DrawLine(new XPen(Color.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
-                                    foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
+                                    xGraph.DrawLine(new XPen(XColors.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
+                                    foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                                 }
                                 // Outer frame from the header bottom at 20 mm down to the last
                                 // filled day.
-                                xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(vlTop - 20));
+                                xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(vlTop - 20));
                                 tfTmp.Alignment = XParagraphAlignment.Center;
                                 // The page number counts from the worker's own first page, not
                                 // from the start of the document. vlCountNrPages holds the page
@@ -340,8 +339,8 @@ namespace Build_App_Windows_Client
                                 fPageTmp.Size = PageSize.A4;
                                 xGraph = XGraphics.FromPdfPage(fPageTmp);
                                 tfTmp = new XTextFormatter(xGraph);
-                                xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                                xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                                 //Upper part:
                                 tfTmp.Alignment = XParagraphAlignment.Center;
                                 tfTmp.DrawString(kpWorker.Value + (cbSubOptionCommSocSecr.Checked && vl_SocSecCodes[kpWorker.Key] != "" ? " (" + vl_SocSecCodes[kpWorker.Key] + ")" : ""), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
@@ -375,8 +374,8 @@ namespace Build_App_Windows_Client
                                         xGraph.Restore(gState3);
                                         // A week starting right under the header, at 20 mm, gets a
                                         // slightly heavier separator line.
-                                        xGraph.DrawLine(new XPen(Color.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
-                                        foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
+                                        xGraph.DrawLine(new XPen(XColors.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
+                                        foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                                     }
                                     vlHoeveelsteWeek = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(vlMilestone, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
                                     vlTopStatusRectangleInMM = vlTop;
@@ -385,7 +384,7 @@ namespace Build_App_Windows_Client
                                 {
                                     // Within the same week only a thin day separator is drawn. It
                                     // starts at 15 mm so it does not cross the week band.
-                                    xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(vlTop), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTop));
+                                    xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(vlTop), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTop));
                                 }
                                 vlTopDayRectangleInMM = vlTop;
                             }
@@ -393,7 +392,7 @@ namespace Build_App_Windows_Client
                         // After the last row the final day is still pending. This repeats the
                         // per-day drawing at lines 140–196, so changes there must be mirrored
                         // here.
-                        foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopDayRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
+                        foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopDayRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                         if ((vlTempStartTouringInMinutesAfter6.Count > 0) || (vlTempStartTouringInMinutesAfter6Alkleuraantal.Count > 0))
                         {
                             //Draw grid:
@@ -410,11 +409,11 @@ namespace Build_App_Windows_Client
                             {
                                 tfTmp.Alignment = XParagraphAlignment.Center;
                                 tfTmp.DrawString(((fPos / 60) % 24).ToString("N0"), fCalibriBoldTinyTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - 30 - vlMin))), GeneralFunctions.mmPDF(vlTop + 0.5f), GeneralFunctions.mmPDF(vlInMinutes * 60), GeneralFunctions.mmPDF(vlTop + 2.5f)));
-                                xGraph.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 4), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 17));
+                                xGraph.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 4), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 17));
                             }
                             for (int iPosMore = 5; iPosMore <= 14; iPosMore += 3)
                             {
-                                xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, Color.DarkGray)), GeneralFunctions.mmPDF(vlGridInCM[2]), GeneralFunctions.mmPDF(vlTop + iPosMore), GeneralFunctions.mmPDF(vlInMinutes * (vlMax - vlMin)), GeneralFunctions.mmPDF(2));
+                                xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(75, XColors.DarkGray)), GeneralFunctions.mmPDF(vlGridInCM[2]), GeneralFunctions.mmPDF(vlTop + iPosMore), GeneralFunctions.mmPDF(vlInMinutes * (vlMax - vlMin)), GeneralFunctions.mmPDF(2));
                             }
                             tfTmp.Alignment = XParagraphAlignment.Left;
                             tfTmp.DrawString((vlLanguage == "NL" ? "Ter Plaatse" : "Sur Place"), fCalibriBoldMiniTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + 0.5f), GeneralFunctions.mmPDF(vlTop + 5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(2)));
@@ -428,26 +427,26 @@ namespace Build_App_Windows_Client
                             tfTmp.DrawString((vlLanguage == "NL" ? "Tikklok" : "Pointages"), fCalibriBoldMiniTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGraphInCM[2] - 10.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(2)));
                             for (int iLijn = 0; iLijn < vlTempStartTouringInMinutesAfter6Alkleuraantal.Count; iLijn++)
                             {
-                                xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + 13.8f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
-                                xGraph.DrawRectangle(new XSolidBrush(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])), GeneralFunctions.mmPDF(2));
+                                xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + 13.8f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
+                                xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(vlTempColorKleurWorkDelineAlkleuraantal[iLijn].ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])), GeneralFunctions.mmPDF(2));
                                 if (vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn]) >= 10)
                                 {
                                     DateTime vlX = DateTime.Now.Date.AddMinutes(vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn]);
                                     DateTime vlY = DateTime.Now.Date.AddMinutes(vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn]);
                                     tfTmp.Alignment = XParagraphAlignment.Left;
-                                    tfTmp.DrawString(vlX.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) + 0.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                    tfTmp.DrawString(vlX.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) + 0.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                     tfTmp.Alignment = XParagraphAlignment.Right;
-                                    tfTmp.DrawString(vlY.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 5.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                    tfTmp.DrawString(vlY.ToString("HH:mm"), fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 5.5f), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                 }
                             }
                             for (int iLijn = 0; iLijn < vlTempStartTouringInMinutesAfter6.Count; iLijn++)
                             {
-                                xGraph.DrawRectangle(new XSolidBrush(Color.FromArgb(75, vlTempColorKleurWorkDeline[iLijn])), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn] - 0.20f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
-                                xGraph.DrawRectangle(new XSolidBrush(vlTempColorKleurWorkDeline[iLijn]), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2));
+                                xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, vlTempColorKleurWorkDeline[iLijn]).ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn] - 0.20f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
+                                xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(vlTempColorKleurWorkDeline[iLijn].ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2));
                                 if (vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn]) >= 2)
                                 {
                                     tfTmp.Alignment = XParagraphAlignment.Center;
-                                    tfTmp.DrawString(vlTempTextInKleurWorkDeel[iLijn], fCalibriBoldMiniTable, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDeline[iLijn])), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2)));
+                                    tfTmp.DrawString(vlTempTextInKleurWorkDeel[iLijn], fCalibriBoldMiniTable, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(vlTempColorKleurWorkDeline[iLijn]).ToArgb())), new XRect(GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + vlTempTopInMMForKleuraantalWorkDelen[iLijn]), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6[iLijn] - vlTempStartTouringInMinutesAfter6[iLijn])), GeneralFunctions.mmPDF(2)));
                                 }
                             }
                         }
@@ -470,11 +469,11 @@ namespace Build_App_Windows_Client
                             tfTmp.Alignment = XParagraphAlignment.Center;
                             tfTmp.DrawString(vlHoeveelsteWeek.ToString(), fCalibriBoldHeaderTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(vlGridInCM[0] - 0.5f), GeneralFunctions.mmPDF(vlTop - ((vlTop - vlTopStatusRectangleInMM) / 2) - (vlGraphInCM[0] - vlGridInCM[0]) + 0.5f), GeneralFunctions.mmPDF(vlGraphInCM[0] - vlGridInCM[0]), GeneralFunctions.mmPDF(vlTop - vlTopStatusRectangleInMM)));
                             xGraph.Restore(gState3);
-                            xGraph.DrawLine(new XPen(Color.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
-                            foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(Color.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
+                            xGraph.DrawLine(new XPen(XColors.Black, (vlTopStatusRectangleInMM == 20 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM));
+                            foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopStatusRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                         }
                         vlHoeveelsteWeek = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(vlMilestone, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
-                        xGraph.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(vlTop - 20));
+                        xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(vlTop - 20));
                         // Advances past the frame. Nothing later in this method reads vlTop for
                         // this worker.
                         vlTop += vlHoogteVanRegelTekst;

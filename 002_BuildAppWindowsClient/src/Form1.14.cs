@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
-using System.Windows;
 using System.Diagnostics.Eventing.Reader;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;

@@ -11,10 +11,6 @@ using System.Reflection;
 using System.Security.Cryptography;
 using Soldaza;
 using PdfSharp.Pdf;
-using spVasteData = SP.WS.VasteData;
-using spSearch = SP.WS.Search;
-using spDesktop = SP.WS.Desktop;
-using spAdmin = SP.WS.Admin;
 
 namespace Build_App_Windows_Client
 {

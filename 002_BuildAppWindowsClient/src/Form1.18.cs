@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO.Compression;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
-using ML.Encryption;
 using System.Net.NetworkInformation;
 
 namespace Build_App_Windows_Client

@@ -1,5 +1,4 @@
 using Soldaza;
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -158,8 +158,8 @@ namespace Build_App_Windows_Client
 
                         DateTime DateOfWeek = new DateTime(1900, 1, 1);
 
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                         tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                         tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
@@ -186,7 +186,7 @@ namespace Build_App_Windows_Client
                         tf.DrawString((Taal == "FR" ? "Prestation" : "Gepresteerd"), font6b, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[4]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(txtPositions[8] - headPositions[4]), GeneralFunctions.mmPDF(7)));
 
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5F), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5F));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5F), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5F));
 
                         tf.DrawString((Taal == "FR" ? "Se" : "Wk"), font6b, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[10]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[10] - headPositions[10]), GeneralFunctions.mmPDF(7)));
@@ -215,10 +215,10 @@ namespace Build_App_Windows_Client
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[7]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[7] - headPositions[7]), GeneralFunctions.mmPDF(7)));
                         tf.DrawString((Taal == "FR" ? "Hr Récup" : "Overuren"), font6b, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[8]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[8] - headPositions[8]), GeneralFunctions.mmPDF(7)));
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(24.5F));
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(24.5F));
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(24.5F));
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(24.5F));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(24.5F));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(24.5F));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
 
                         float YPosition = 29;
                         double TotWorkShouldWork = 0;
@@ -246,7 +246,7 @@ namespace Build_App_Windows_Client
                                 {
                                     foreach (var A in colPositions)
                                     {
-                                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(YPosition));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(YPosition));
                                     }
 
                                     if (locWeekCount < tblLocations.Rows.Count)
@@ -275,7 +275,7 @@ namespace Build_App_Windows_Client
                                     for (int I = 0; I < colPositions.Count; I++)
                                     {
                                         if (I == 0 || I > 3)
-                                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(YPosition));
+                                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(YPosition));
                                     }
                                 }
                             }
@@ -296,11 +296,11 @@ namespace Build_App_Windows_Client
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[10] - 0.5F), GeneralFunctions.mmPDF(YPosition - (YPosition - lineWeek) / 2 - (txtPositions[10] - headPositions[10]) + 0.5F), GeneralFunctions.mmPDF(txtPositions[10] - headPositions[10]), GeneralFunctions.mmPDF(YPosition - lineWeek)));
                                     gfx.Restore(state);
 
-                                    gfx.DrawLine(new XPen(Color.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
+                                    gfx.DrawLine(new XPen(XColors.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
                                 }
 
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(YPosition - 20));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(YPosition - 20));
 
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                                 tf.DrawString((Taal == "FR" ? "Page " : "Pagina ") + (PDFdoc.PageCount - loopStartCount).ToString(), font7, PdfSharp.Drawing.XBrushes.Black,
@@ -311,8 +311,8 @@ namespace Build_App_Windows_Client
                                 gfx = XGraphics.FromPdfPage(page);
                                 tf = new PdfSharp.Drawing.Layout.XTextFormatter(gfx);
 
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                                 tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
@@ -341,7 +341,7 @@ namespace Build_App_Windows_Client
                                 tf.DrawString((Taal == "FR" ? "Prestation" : "Gepresteerd"), font6b, PdfSharp.Drawing.XBrushes.Black,
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[4]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(txtPositions[8] - headPositions[4]), GeneralFunctions.mmPDF(7)));
 
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5F), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5F));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5F), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5F));
 
                                 tf.DrawString((Taal == "FR" ? "Se" : "Wk"), font6b, PdfSharp.Drawing.XBrushes.Black,
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[10]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[10] - headPositions[10]), GeneralFunctions.mmPDF(7)));
@@ -370,10 +370,10 @@ namespace Build_App_Windows_Client
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[7]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[7] - headPositions[7]), GeneralFunctions.mmPDF(7)));
                                 tf.DrawString((Taal == "FR" ? "Hr Récup" : "Overuren"), font6b, PdfSharp.Drawing.XBrushes.Black,
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[8]), GeneralFunctions.mmPDF(25.5F), GeneralFunctions.mmPDF(txtPositions[8] - headPositions[8]), GeneralFunctions.mmPDF(7)));
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(24.5F));
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(24.5F));
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(24.5F));
-                                gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[0]), GeneralFunctions.mmPDF(24.5F));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[2]), GeneralFunctions.mmPDF(24.5F));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(colPositions[4]), GeneralFunctions.mmPDF(24.5F));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
                                 YPosition = 29;
                                 lineWeek = YPosition;
                                 LinesVertYPosTop = YPosition;
@@ -419,21 +419,21 @@ namespace Build_App_Windows_Client
                                           new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[10] - 0.5F), GeneralFunctions.mmPDF(YPosition - (YPosition - lineWeek) / 2 - (txtPositions[10] - headPositions[10]) + 0.5F), GeneralFunctions.mmPDF(txtPositions[10] - headPositions[10]), GeneralFunctions.mmPDF(YPosition - lineWeek)));
                                         gfx.Restore(state);
 
-                                        gfx.DrawLine(new XPen(Color.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
-                                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
+                                        gfx.DrawLine(new XPen(XColors.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
                                     }
                                     WeekNumber = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(DateOfWeek, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
                                     lineWeek = YPosition;
                                 }
                                 else
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(YPosition));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(YPosition));
 
                                 LinesVertYPosTop = YPosition;
                             }
 
                             if (cbSubOptionCommSocSecr.Checked)
                             {
-                                gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(
                                         GeneralFunctions.intParse(workerData.Rows[loopCount]["StatusColor"].ToString()))),
                                         new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[11] - 1),
                                         GeneralFunctions.mmPDF(YPosition),
@@ -442,8 +442,8 @@ namespace Build_App_Windows_Client
 
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                                 tf.DrawString(workerData.Rows[loopCount]["SocSecrCode"].ToString(), font8, new PdfSharp.Drawing.XSolidBrush(
-                                      GeneralFunctions.GetForeColorForBackColor(Color.FromArgb(
-                                      GeneralFunctions.intParse(workerData.Rows[loopCount]["StatusColor"].ToString())))),
+                                      XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(Color.FromArgb(
+                                      GeneralFunctions.intParse(workerData.Rows[loopCount]["StatusColor"].ToString()))).ToArgb())),
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[11]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11]), GeneralFunctions.mmPDF(SingleLineCount)));
 
                                 if (!SocSecrCodesUsed.ContainsKey(workerData.Rows[loopCount]["SocSecrCode"].ToString())
@@ -502,7 +502,7 @@ namespace Build_App_Windows_Client
 
                         foreach (var A in colPositions)
                         {
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(YPosition));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(A), GeneralFunctions.mmPDF(YPosition));
                         }
 
                         if (locWeekCount < tblLocations.Rows.Count)
@@ -531,7 +531,7 @@ namespace Build_App_Windows_Client
                         for (int I = 0; I < colPositions.Count; I++)
                         {
                             if (I == 0 || I > 3)
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(YPosition));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(LinesVertYPosTop), GeneralFunctions.mmPDF(colPositions[I]), GeneralFunctions.mmPDF(YPosition));
                         }
 
                         if (WeekNumber != 0)
@@ -545,13 +545,13 @@ namespace Build_App_Windows_Client
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(headPositions[10] - 0.5F), GeneralFunctions.mmPDF(YPosition - (YPosition - lineWeek) / 2 - (txtPositions[10] - headPositions[10]) + 0.5F), GeneralFunctions.mmPDF(txtPositions[10] - headPositions[10]), GeneralFunctions.mmPDF(YPosition - lineWeek)));
                             gfx.Restore(state);
 
-                            gfx.DrawLine(new XPen(Color.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
+                            gfx.DrawLine(new XPen(XColors.Black, (lineWeek == 29 ? 0.75F : 0.7F)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(lineWeek));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(lineWeek), GeneralFunctions.mmPDF(colPositions[9]), GeneralFunctions.mmPDF(YPosition));
                         }
                         WeekNumber = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(DateOfWeek, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(YPosition - 20));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(colPositions[7]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(200 - colPositions[7]), GeneralFunctions.mmPDF(6));
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition + 6));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(YPosition - 20));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(colPositions[7]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(200 - colPositions[7]), GeneralFunctions.mmPDF(6));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition + 6));
 
                         YPosition += 0.5f;
                         tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Right;
@@ -565,18 +565,18 @@ namespace Build_App_Windows_Client
                         float TotalsPosition = YPosition;
 
                         gfx.DrawRectangle(XBrushes.LightGray, GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(60), GeneralFunctions.mmPDF(SingleLineCount));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(60), GeneralFunctions.mmPDF(SingleLineCount));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(60), GeneralFunctions.mmPDF(SingleLineCount));
                         tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                         tf.DrawString((Taal == "FR" ? "Samenvatting" : "Samenvatting"), font8bold, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(140 + 1), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(58), GeneralFunctions.mmPDF(5)));
                         YPosition += SingleLineCount;
 
                         int HowManyRows = (cbSubOptionOvertime.Checked ? 5 : 3);
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(60), GeneralFunctions.mmPDF(SingleLineCount * HowManyRows));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(60), GeneralFunctions.mmPDF(SingleLineCount * HowManyRows));
                         for (int I = 1; I < HowManyRows; I++)
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition + I * SingleLineCount), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(YPosition + I * SingleLineCount));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(140), GeneralFunctions.mmPDF(YPosition + I * SingleLineCount), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(YPosition + I * SingleLineCount));
 
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition + HowManyRows * SingleLineCount));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(colPositions[8]), GeneralFunctions.mmPDF(YPosition + HowManyRows * SingleLineCount));
 
                         tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Left;
                         tf.DrawString((Taal == "FR" ? "Te presteren uren:" : "Te presteren uren:"), font8bold, PdfSharp.Drawing.XBrushes.Black,
@@ -629,7 +629,7 @@ namespace Build_App_Windows_Client
 
                             gfx.DrawRectangle(XBrushes.LightGray, GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition),
                             GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 2 + 100), GeneralFunctions.mmPDF(SingleLineCount));
-                            gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition),
+                            gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition),
                             GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 2 + 100), GeneralFunctions.mmPDF(SingleLineCount));
                             tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
                             tf.DrawString((Taal == "FR" ? "Codes utiliser" : "Gebruikte codes"), font8bold, PdfSharp.Drawing.XBrushes.Black,
@@ -638,24 +638,24 @@ namespace Build_App_Windows_Client
 
                             foreach (string code in SocSecrCodesUsed.Keys)
                             {
-                                gfx.DrawRectangle(new XSolidBrush(SocSecrColorsUsed.ContainsKey(code) ? SocSecrColorsUsed[code] : Color.White), new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition),
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb((SocSecrColorsUsed.ContainsKey(code) ? SocSecrColorsUsed[code] : Color.White).ToArgb())), new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition),
                                 GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 2), GeneralFunctions.mmPDF(SingleLineCount)));
 
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
-                                tf.DrawString(code, font8, new PdfSharp.Drawing.XSolidBrush(GeneralFunctions.GetForeColorForBackColor(SocSecrColorsUsed.ContainsKey(code) ? SocSecrColorsUsed[code] : Color.White)), new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(10 + 1), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11]), GeneralFunctions.mmPDF(SingleLineCount)));
+                                tf.DrawString(code, font8, new PdfSharp.Drawing.XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(SocSecrColorsUsed.ContainsKey(code) ? SocSecrColorsUsed[code] : Color.White).ToArgb())), new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(10 + 1), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11]), GeneralFunctions.mmPDF(SingleLineCount)));
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Left;
                                 tf.DrawString(SocSecrCodesUsed[code], font8, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 13), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(98), GeneralFunctions.mmPDF(SingleLineCount)));
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 12 + 100), GeneralFunctions.mmPDF(YPosition));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(YPosition), GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 12 + 100), GeneralFunctions.mmPDF(YPosition));
                                 YPosition += SingleLineCount;
                             }
 
-                            gfx.DrawLine(new XPen(Color.Black, 0.5),
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5),
                                     GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 12),
                                     GeneralFunctions.mmPDF(TotalsPosition + SingleLineCount),
                                     GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 12),
                                     GeneralFunctions.mmPDF(YPosition));
 
-                            gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(TotalsPosition + SingleLineCount),
+                            gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(TotalsPosition + SingleLineCount),
                             GeneralFunctions.mmPDF(txtPositions[11] - headPositions[11] + 2 + 100), GeneralFunctions.mmPDF(YPosition - TotalsPosition - SingleLineCount));
                         }
 

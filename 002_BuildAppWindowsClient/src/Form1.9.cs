@@ -122,8 +122,8 @@ namespace Build_App_Windows_Client
 
                         DateTime dtTempDateLine = new DateTime(1900, 1, 1);
 
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                         tf.Alignment = XParagraphAlignment.Center;
                         tf.DrawString(k.Value, normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -142,7 +142,7 @@ namespace Build_App_Windows_Client
                         tf.DrawString((language == "FR" ? "Localisation" : "Lokatie"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[3]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(columsEndMMP[4] - columsBeginMMP[3]), GeneralFunctions.mmPDF(7)));
                         tf.DrawString((language == "FR" ? "Prestation" : "Gepresteerd"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[5]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(columsEndMMP[8] - columsBeginMMP[5]), GeneralFunctions.mmPDF(7)));
 
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5f));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5f));
 
                         tf.DrawString((language == "FR" ? "Se" : "Wk"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[0]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[0] - columsBeginMMP[0]), GeneralFunctions.mmPDF(7)));
                         tf.DrawString((language == "FR" ? "Jr" : "Dag"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[1]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[1] - columsBeginMMP[1]), GeneralFunctions.mmPDF(7)));
@@ -156,10 +156,10 @@ namespace Build_App_Windows_Client
 
                         // Short verticals at 20–24.5 mm separate the two group headings from their
                         // neighbours.
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(24.5f));
-                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(24.5f));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(24.5f));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(24.5f));
 
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
 
                         float iPage = 29;
                         double dblPresence = 0;
@@ -191,12 +191,12 @@ namespace Build_App_Windows_Client
                                     //draw vertical lines between days
                                     foreach (float fLeft in columsBeginMMT)
                                     {
-                                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage + rowHeight));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage + rowHeight));
                                     }
 
                                     //Footer of the day
                                     gfx.DrawRectangle(XBrushes.WhiteSmoke, GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
-                                    gfx.DrawRectangle(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
+                                    gfx.DrawRectangle(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
                                     tf.Alignment = XParagraphAlignment.Left;
                                     tf.DrawString((language == "FR" ? "Total du jour:" : "Dagtotaal:"), normalTahomaFont2, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[2]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(columsEndMMP[2] - columsBeginMMP[2]), GeneralFunctions.mmPDF(rowHeight)));
                                     tf.Alignment = XParagraphAlignment.Right;
@@ -245,8 +245,8 @@ namespace Build_App_Windows_Client
                                         // dateBegin equals 29 only when the week starts at the top
                                         // of the table. The line then matches the 0.75 header
                                         // rule; elsewhere the week separator is 0.7.
-                                        gfx.DrawLine(new XPen(Color.Black, (dateBegin == 29 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
-                                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage + rowHeight));
+                                        gfx.DrawLine(new XPen(XColors.Black, (dateBegin == 29 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage + rowHeight));
 
                                     }
                                     week = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(dtTempDateLine, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
@@ -255,7 +255,7 @@ namespace Build_App_Windows_Client
                                 else
                                 {
                                     //do not draw a new line but create a long line for easy reading
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(iPage));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(iPage));
                                 }
                             }
 
@@ -300,13 +300,13 @@ namespace Build_App_Windows_Client
                                     tf.DrawString(week.ToString(), normalTahomaBoldFont2, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[0] - 0.5f), GeneralFunctions.mmPDF(iPage - (iPage - dateBegin) / 2 - (columsEndMMP[0] - columsBeginMMP[0]) + 0.5f), GeneralFunctions.mmPDF(columsEndMMP[0] - columsBeginMMP[0]), GeneralFunctions.mmPDF(iPage - dateBegin)));
                                     gfx.Restore(gfxState);
 
-                                    gfx.DrawLine(new XPen(Color.Black, (dateBegin == 29 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage));
+                                    gfx.DrawLine(new XPen(XColors.Black, (dateBegin == 29 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage));
                                 }
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(iPage - 20));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(iPage - 20));
                                 foreach (float fLeft in columsBeginMMT)
                                 {
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage));
                                 }
                                 // The new page's column lines start just under the header row at
                                 // 24.5 mm.
@@ -327,8 +327,8 @@ namespace Build_App_Windows_Client
                                 gfx = XGraphics.FromPdfPage(page);
                                 tf = new XTextFormatter(gfx);
 
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                                 tf.Alignment = XParagraphAlignment.Center;
                                 tf.DrawString(k.Value, normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -344,7 +344,7 @@ namespace Build_App_Windows_Client
                                 tf.DrawString((language == "FR" ? "Localisation" : "Lokatie"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[3]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(columsEndMMP[4] - columsBeginMMP[3]), GeneralFunctions.mmPDF(7)));
                                 tf.DrawString((language == "FR" ? "Prestation" : "Gepresteerd"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[5]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(columsEndMMP[8] - columsBeginMMP[5]), GeneralFunctions.mmPDF(7)));
 
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5f));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(24.5f));
 
                                 tf.DrawString((language == "FR" ? "Se" : "Wk"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[0]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[0] - columsBeginMMP[0]), GeneralFunctions.mmPDF(7)));
                                 tf.DrawString((language == "FR" ? "Jr" : "Dag"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[1]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[1] - columsBeginMMP[1]), GeneralFunctions.mmPDF(7)));
@@ -356,10 +356,10 @@ namespace Build_App_Windows_Client
                                 tf.DrawString((language == "FR" ? "Pauses" : "Pauzes"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[7]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[7] - columsBeginMMP[7]), GeneralFunctions.mmPDF(7)));
                                 tf.DrawString((language == "FR" ? "Total" : "Totaal"), normalTahomaBoldFont3, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[8]), GeneralFunctions.mmPDF(25.5f), GeneralFunctions.mmPDF(columsEndMMP[8] - columsBeginMMP[8]), GeneralFunctions.mmPDF(7)));
 
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(24.5f));
-                                gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(24.5f));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[2]), GeneralFunctions.mmPDF(24.5f));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(columsBeginMMT[4]), GeneralFunctions.mmPDF(24.5f));
 
-                                gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(29), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(29));
 
                                 // 29 mm is the first row position under the column titles. Rows on
                                 // the new page start there, and so does the current week band.
@@ -382,8 +382,8 @@ namespace Build_App_Windows_Client
                             tf.DrawString(week.ToString(), normalTahomaBoldFont2, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[0]), GeneralFunctions.mmPDF(iPage - (iPage - dateBegin - rowHeight) / 2 - (columsEndMMP[0] - columsBeginMMP[0]) + 0.5f), GeneralFunctions.mmPDF(columsEndMMP[0] - columsBeginMMP[0]), GeneralFunctions.mmPDF(iPage - dateBegin + rowHeight)));
                             gfx.Restore(gfxState);
 
-                            gfx.DrawLine(new XPen(Color.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(dateBegin), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(dateBegin));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(24.5f), GeneralFunctions.mmPDF(columsBeginMMT[0]), GeneralFunctions.mmPDF(iPage));
 
                         }
                         week = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(dtTempDateLine, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
@@ -393,12 +393,12 @@ namespace Build_App_Windows_Client
                         {
                             // The last day is closed the same way as inside the loop. This runs
                             // after the loop because no later date change triggers it.
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage + rowHeight));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(lastDayLine), GeneralFunctions.mmPDF(fLeft), GeneralFunctions.mmPDF(iPage + rowHeight));
                         }
 
                         //Footer of the day
                         gfx.DrawRectangle(XBrushes.WhiteSmoke, GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
-                        gfx.DrawRectangle(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(columsBeginMMT[1]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[1]), GeneralFunctions.mmPDF(rowHeight));
                         tf.Alignment = XParagraphAlignment.Left;
                         tf.DrawString((language == "FR" ? "Total du jour:" : "Dagtotaal:"), normalTahomaFont2, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[2]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(columsEndMMP[2] - columsBeginMMP[2]), GeneralFunctions.mmPDF(rowHeight)));
                         tf.Alignment = XParagraphAlignment.Right;
@@ -406,13 +406,13 @@ namespace Build_App_Windows_Client
 
                         // The outer frame runs from the column header at 20 mm down to the bottom
                         // of the day-total row.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(iPage - 20 + rowHeight));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(iPage - 20 + rowHeight));
                         iPage += rowHeight;
                         lastDayLine = iPage;
 
                         // The grand-total box spans the last two columns, just below the table.
                         // The 0.5 mm step sets the text slightly inside the box.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(columsBeginMMT[7]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[7]), GeneralFunctions.mmPDF(6));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(columsBeginMMT[7]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(200 - columsBeginMMT[7]), GeneralFunctions.mmPDF(6));
                         iPage += 0.5f;
                         tf.Alignment = XParagraphAlignment.Right;
                         tf.DrawString(dblHoursWork.ToString("N2"), normalTahomaBoldFont2, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(columsBeginMMP[8]), GeneralFunctions.mmPDF(iPage), GeneralFunctions.mmPDF(columsEndMMP[8] - columsBeginMMP[8]), GeneralFunctions.mmPDF(7)));

@@ -292,8 +292,8 @@ namespace Build_App_Windows_Client
 
                         // Header boxes: left half for the worker name, right half for the period
                         // title. They are redrawn identically on every continuation page.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                         tf.Alignment = XParagraphAlignment.Center;
                         // The social security code is appended in brackets only when the option is
@@ -321,7 +321,7 @@ namespace Build_App_Windows_Client
                         tf.DrawString(workerLanguage == "FR" ? "Déplacement" : "Verplaatsing", fontSubTabelBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xListFirst[8]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(xListNotLast[8] - xListFirst[8]), GeneralFunctions.mmPDF(7)));
                         tf.DrawString(workerLanguage == "FR" ? "Total Frais" : "Totaal Vergoeding", fontSubTabelBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xListFirst[9]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(xListNotLast[9] - xListFirst[9]), GeneralFunctions.mmPDF(7)));
 
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(27), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(27));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(27), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(27));
 
                         // Vertical cursor for the table. It starts at 22 and is raised by 5 before
                         // the first row, so the first row lands at 27, just under the header line.
@@ -394,7 +394,7 @@ namespace Build_App_Windows_Client
                                         // A thin line from the commute-from-work column to the
                                         // right edge sets the day summary apart from the trip
                                         // rows.
-                                        gfx.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
 
                                         tf.Alignment = XParagraphAlignment.Right;
                                         // DistanceOutsideHours and DistanceTotal are divided by
@@ -466,7 +466,7 @@ namespace Build_App_Windows_Client
 
                                     // Restore the graphics state.
                                     gfx.Restore(state);
-                                    gfx.DrawLine(new XPen(Color.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
                                 }
 
 
@@ -484,11 +484,11 @@ namespace Build_App_Windows_Client
                                 // Outer table frame from the header top at 20 down to the current
                                 // cursor, followed by the vertical grid lines over the same
                                 // height.
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(yStandard - 20));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(yStandard - 20));
 
                                 foreach (float x in xListStandard)
                                 {
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard));
                                 }
 
                                 tf.Alignment = XParagraphAlignment.Center;
@@ -507,8 +507,8 @@ namespace Build_App_Windows_Client
 
                                 tf = new XTextFormatter(gfx);
 
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                                 // The logo file is read from the working directory. It is drawn
                                 // only on continuation pages.
@@ -535,7 +535,7 @@ namespace Build_App_Windows_Client
                                 tf.DrawString(workerLanguage == "FR" ? "Déplacement" : "Verplaatsing", fontSubTabelBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xListFirst[8]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(xListNotLast[8] - xListFirst[8]), GeneralFunctions.mmPDF(7)));
                                 tf.DrawString(workerLanguage == "FR" ? "Total Frais" : "Totaal Vergoeding", fontSubTabelBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xListFirst[9]), GeneralFunctions.mmPDF(21), GeneralFunctions.mmPDF(xListNotLast[9] - xListFirst[9]), GeneralFunctions.mmPDF(7)));
 
-                                gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(27), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(27));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(27), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(27));
 
                                 // The new page starts at 27, directly under the header line,
                                 // without the +5 used for the first page. The week band and the
@@ -580,7 +580,7 @@ namespace Build_App_Windows_Client
                                         // The band line is slightly thicker at the top of a
                                         // continuation page (27), so it matches the 0.75 header
                                         // line drawn there.
-                                        gfx.DrawLine(new XPen(Color.Black, (yLastDateStart == 27 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
+                                        gfx.DrawLine(new XPen(XColors.Black, (yLastDateStart == 27 ? 0.75f : 0.7f)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
                                     }
 
                                     weekLast = lastTripDate.Year == 1900 ? CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(DateTime.Parse(dtWorkerTrips.Rows[i]["Date"].ToString()), CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) : CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(lastTripDate, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
@@ -593,7 +593,7 @@ namespace Build_App_Windows_Client
                                 {
                                     // Within the same week, days are separated by a line that
                                     // starts at 15, leaving the week strip unbroken.
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
                                 }
                             }
 
@@ -684,7 +684,7 @@ namespace Build_App_Windows_Client
                         {
                             yStandard += 5;
 
-                            gfx.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard));
 
                             tf.Alignment = XParagraphAlignment.Right;
                             tf.DrawString((GeneralFunctions.DoubleParse(dtWorkerEnterprise.Rows[employerCounter]["DistanceOutsideHours"].ToString()) / 1000).ToString("N1"), fontTabelBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xListFirst[4]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(xListNotLast[4] - xListFirst[4]), GeneralFunctions.mmPDF(5)));
@@ -725,18 +725,18 @@ namespace Build_App_Windows_Client
 
                             // Restore the graphics state.
                             gfx.Restore(state);
-                            gfx.DrawLine(new XPen(Color.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yLastDateStart), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yLastDateStart));
                         }
 
                         weekLast = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(lastTripDate, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
 
 
                         // The final frame and grid lines include that last row as well (+5).
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(yStandard - 20 + 5));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(yStandard - 20 + 5));
 
                         foreach (float x in xListStandard)
                         {
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 5));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 5));
                         }
 
 
@@ -755,12 +755,12 @@ namespace Build_App_Windows_Client
 
                         // The kilometre totals row has labels left of grid line 3 and totals to
                         // the right, so only grid lines right of it are redrawn.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(6.5f));
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard + 6));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(6.5f));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(xListStandard[3]), GeneralFunctions.mmPDF(yStandard + 6));
 
                         foreach (float x in xListStandard)
                         {
-                            if (x > xListStandard[3]) gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 6.5f));
+                            if (x > xListStandard[3]) gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 6.5f));
                         }
 
                         yStandard += 0.5f;
@@ -783,12 +783,12 @@ namespace Build_App_Windows_Client
 
                         // The amount totals row splits at grid line 4, so its label may run over
                         // the distance columns.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(6.5f));
-                        gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(xListStandard[4]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(xListStandard[4]), GeneralFunctions.mmPDF(yStandard + 6.5f));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(6.5f));
+                        gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(xListStandard[4]), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(xListStandard[4]), GeneralFunctions.mmPDF(yStandard + 6.5f));
 
                         foreach (float x in xListStandard)
                         {
-                            if (x > xListStandard[4]) gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 6.5f));
+                            if (x > xListStandard[4]) gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(x), GeneralFunctions.mmPDF(yStandard + 6.5f));
                         }
 
                         yStandard += 0.5f;
@@ -826,8 +826,8 @@ namespace Build_App_Windows_Client
                                 // frame, split by a line at 6.
                                 yStandard += 10.5f;
                                 gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(230, 230, 230)), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(6));
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(12));
-                                gfx.DrawLine(new XPen(Color.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard + 6), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard + 6));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(12));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.75), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(yStandard + 6), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(yStandard + 6));
 
                                 yStandard += 0.5f;
 

@@ -537,19 +537,6 @@ namespace Build_App_Windows_Client
         private IContainer components = null;
 
         /// <summary>
-        /// The declared order gives the values None = 0, Employer = 1, Surveyor = 2 and
-        /// Administrator = 3. Reordering or inserting members changes those values and breaks any
-        /// ordered comparison.
-        /// </summary>
-        public enum SecurityClearance
-        {
-            None,
-            Employer,
-            Surveyor,
-            Administrator
-        }
-
-        /// <summary>
         /// The default is None, so an account type that is never assigned grants no clearance
         /// level.
         /// </summary>

@@ -146,8 +146,8 @@ namespace Build_App_Windows_Client
                         #region tableFrames
                         // Two title boxes share the band from 10 to 20 mm: the worker name sits on
                         // the left and the month on the right.
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                         tf.Alignment = XParagraphAlignment.Center;
                         // The code is appended in brackets only when the option is checked and the
@@ -212,7 +212,7 @@ namespace Build_App_Windows_Client
                                     {
                                         // Closes the date and week column lines for the row just
                                         // finished, from its top down to topLine.
-                                        gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(dayHeight), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine));
+                                        gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(dayHeight), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine));
                                     }
 
                                     if (xPosRect.Count > 0 || xPosTikkLok.Count > 0)
@@ -249,7 +249,7 @@ namespace Build_App_Windows_Client
                                             tf.DrawString(((j / 60) % 24).ToString("N0"), fontContentWDNSmall, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - 30 - minTime))), GeneralFunctions.mmPDF(topLine + 0.5f), GeneralFunctions.mmPDF((hourWidth * 60)), GeneralFunctions.mmPDF(topLine + 2.5f)));
                                             // Gridlines run from 4 to 17 mm below the row top,
                                             // covering all four bands.
-                                            gfx.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 4)), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 17)));
+                                            gfx.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 4)), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 17)));
                                         }
 
                                         //draw lines with phosphor over workspace
@@ -258,7 +258,7 @@ namespace Build_App_Windows_Client
                                             // Background bands are drawn at offsets 5, 8, 11 and
                                             // 14 mm. These match the yPosRect values and the
                                             // punch-clock row.
-                                            gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, Color.DarkGray)), GeneralFunctions.mmPDF(xPosChartHorText[2]), GeneralFunctions.mmPDF((topLine + j)), GeneralFunctions.mmPDF(hourWidth * (maxTime - minTime)), GeneralFunctions.mmPDF(2));
+                                            gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(75, XColors.DarkGray)), GeneralFunctions.mmPDF(xPosChartHorText[2]), GeneralFunctions.mmPDF((topLine + j)), GeneralFunctions.mmPDF(hourWidth * (maxTime - minTime)), GeneralFunctions.mmPDF(2));
                                         }
 
                                         //write column names and colors over all cols
@@ -282,8 +282,8 @@ namespace Build_App_Windows_Client
                                         {
                                             // A translucent halo 0.2 mm larger on every side is
                                             // drawn first, then the solid bar is drawn over it.
-                                            gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, colorTikkLok[j])), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + 13.8f), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
-                                            gfx.DrawRectangle(new XSolidBrush(colorTikkLok[j]), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime))), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j])), GeneralFunctions.mmPDF(2));
+                                            gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, colorTikkLok[j]).ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + 13.8f), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
+                                            gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(colorTikkLok[j].ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime))), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j])), GeneralFunctions.mmPDF(2));
                                             // Start and end times are printed only when the bar is
                                             // at least 10 mm wide, which leaves room for two 4.5
                                             // mm labels.
@@ -296,23 +296,23 @@ namespace Build_App_Windows_Client
                                                 DateTime end = DateTime.Now.Date.AddMinutes(widthTikkLok[j]);
 
                                                 tf.Alignment = XParagraphAlignment.Left;
-                                                tf.DrawString(start.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) + 0.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                                tf.DrawString(start.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) + 0.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
 
                                                 tf.Alignment = XParagraphAlignment.Right;
-                                                tf.DrawString(end.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (widthTikkLok[j] - minTime)) - 5.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                                tf.DrawString(end.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (widthTikkLok[j] - minTime)) - 5.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                             }
                                         }
 
                                         for (int j = 0; j < xPosRect.Count; j++)
                                         {
-                                            gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, colorRect[j])), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + yPosRect[j] - 0.2f), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
-                                            gfx.DrawRectangle(new XSolidBrush(colorRect[j]), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2));
+                                            gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, colorRect[j]).ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + yPosRect[j] - 0.2f), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
+                                            gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(colorRect[j].ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2));
                                             // Bar text is printed only when the bar is at least 2
                                             // mm wide. Text in narrower bars is left out.
                                             if (hourWidth * (widthRect[j] - xPosRect[j]) >= 2)
                                             {
                                                 tf.Alignment = XParagraphAlignment.Center;
-                                                tf.DrawString(infoRect[j], fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorRect[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2)));
+                                                tf.DrawString(infoRect[j], fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorRect[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2)));
                                             }
                                         }
                                     }
@@ -391,17 +391,17 @@ namespace Build_App_Windows_Client
 
                                     // A slightly thicker line is used when the block starts at the
                                     // table top (20 mm).
-                                    gfx.DrawLine(new XPen(Color.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
+                                    gfx.DrawLine(new XPen(XColors.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
 
 
                                     //rowlines vertical
                                     foreach (float item in xPosLineDatePan)
-                                    { gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
+                                    { gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
                                 }
 
                                 // The outer frame runs from 20 mm down to the current bottom of
                                 // the table on this page.
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(topLine - 20));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(topLine - 20));
                                 tf.Alignment = XParagraphAlignment.Center;
                                 // Gives the page number within this worker, e.g. "Pagina 2" for
                                 // the worker's second page.
@@ -417,8 +417,8 @@ namespace Build_App_Windows_Client
                                 tf = new XTextFormatter(gfx);
 
                                 //draw titles on new page
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
-                                gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
+                                gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                                 
                                 tf.Alignment = XParagraphAlignment.Center;
                                 tf.DrawString(worker.Value + ((cbSubOptionCommSocSecr.Checked && workerSocSecDic[worker.Key] != "") ? " (" + workerSocSecDic[worker.Key] + ")" : ""), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -462,11 +462,11 @@ namespace Build_App_Windows_Client
 
 
                                         //draw datelines
-                                        gfx.DrawLine(new XPen(Color.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
+                                        gfx.DrawLine(new XPen(XColors.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
 
                                         //draw lines vertical to second workspace
                                         foreach (float item in xPosLineDatePan)
-                                        { gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
+                                        { gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
                                     }
 
                                     lastWeek = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(notSetDate, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
@@ -476,7 +476,7 @@ namespace Build_App_Windows_Client
                                 {
                                     // Within the same week, the separator starts at 15 mm, so the
                                     // week column stays unbroken.
-                                    gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(topLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(topLine));
+                                    gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(15), GeneralFunctions.mmPDF(topLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(topLine));
                                 }
 
                                 //set position of the next line to be drawn
@@ -488,7 +488,7 @@ namespace Build_App_Windows_Client
                         // draw lines on end of chart if datapoints are present
                         foreach (float item in xPosLineDatePan)
                         {
-                            gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(dayHeight), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine));
+                            gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(dayHeight), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine));
                         }
 
                         // The chart is skipped when the last day collected no bars.
@@ -512,13 +512,13 @@ namespace Build_App_Windows_Client
                             {
                                 tf.Alignment = XParagraphAlignment.Center;
                                 tf.DrawString(((j / 60) % 24).ToString("N0"), fontContentWDNSmall, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - 30 - minTime))), GeneralFunctions.mmPDF(topLine + 0.5f), GeneralFunctions.mmPDF((hourWidth * 60)), GeneralFunctions.mmPDF(topLine + 2.5f)));
-                                gfx.DrawLine(new XPen(Color.Black, 0.35f), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 4)), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 17)));
+                                gfx.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 4)), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (j - minTime))), GeneralFunctions.mmPDF((topLine + 17)));
                             }
 
                             //draw lines with phosphor over workspace
                             for (int j = 5; j <= 14; j = j + 3)
                             {
-                                gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, Color.DarkGray)), GeneralFunctions.mmPDF(xPosChartHorText[2]), GeneralFunctions.mmPDF((topLine + j)), GeneralFunctions.mmPDF(hourWidth * (maxTime - minTime)), GeneralFunctions.mmPDF(2));
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(75, XColors.DarkGray)), GeneralFunctions.mmPDF(xPosChartHorText[2]), GeneralFunctions.mmPDF((topLine + j)), GeneralFunctions.mmPDF(hourWidth * (maxTime - minTime)), GeneralFunctions.mmPDF(2));
                             }
 
                             //write column names and colors over all cols
@@ -537,29 +537,29 @@ namespace Build_App_Windows_Client
 
                             for (int j = 0; j < xPosTikkLok.Count; j++)
                             {
-                                gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, colorTikkLok[j])), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + 13.8f), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
-                                gfx.DrawRectangle(new XSolidBrush(colorTikkLok[j]), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime))), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j])), GeneralFunctions.mmPDF(2));
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, colorTikkLok[j]).ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + 13.8f), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(colorTikkLok[j].ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime))), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(hourWidth * (widthTikkLok[j] - xPosTikkLok[j])), GeneralFunctions.mmPDF(2));
                                 if (hourWidth * (widthTikkLok[j] - xPosTikkLok[j]) >= 10)
                                 {
                                     DateTime start = DateTime.Now.Date.AddMinutes(xPosTikkLok[j]);
                                     DateTime end = DateTime.Now.Date.AddMinutes(widthTikkLok[j]);
 
                                     tf.Alignment = XParagraphAlignment.Left;
-                                    tf.DrawString(start.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) + 0.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                    tf.DrawString(start.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosTikkLok[j] - minTime)) + 0.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
 
                                     tf.Alignment = XParagraphAlignment.Right;
-                                    tf.DrawString(end.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (widthTikkLok[j] - minTime)) - 5.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
+                                    tf.DrawString(end.ToString("HH:mm"), fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorTikkLok[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (widthTikkLok[j] - minTime)) - 5.5f), GeneralFunctions.mmPDF(topLine + 14), GeneralFunctions.mmPDF(4.5f), GeneralFunctions.mmPDF(2)));
                                 }
                             }
 
                             for (int j = 0; j < xPosRect.Count; j++)
                             {
-                                gfx.DrawRectangle(new XSolidBrush(Color.FromArgb(75, colorRect[j])), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + yPosRect[j] - 0.2f), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
-                                gfx.DrawRectangle(new XSolidBrush(colorRect[j]), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2));
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, colorRect[j]).ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime)) - 0.2f), GeneralFunctions.mmPDF(topLine + yPosRect[j] - 0.2f), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j]) + 0.4f), GeneralFunctions.mmPDF(2.4f));
+                                gfx.DrawRectangle(new XSolidBrush(XColor.FromArgb(colorRect[j].ToArgb())), GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2));
                                 if (hourWidth * (widthRect[j] - xPosRect[j]) >= 2)
                                 {
                                     tf.Alignment = XParagraphAlignment.Center;
-                                    tf.DrawString(infoRect[j], fontContentWDNVSmall, new XSolidBrush(GeneralFunctions.GetForeColorForBackColor(colorRect[j])), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2)));
+                                    tf.DrawString(infoRect[j], fontContentWDNVSmall, new XSolidBrush(XColor.FromArgb(GeneralFunctions.GetForeColorForBackColor(colorRect[j]).ToArgb())), new XRect(GeneralFunctions.mmPDF(xPosChartHorText[2] + (hourWidth * (xPosRect[j] - minTime))), GeneralFunctions.mmPDF(topLine + yPosRect[j]), GeneralFunctions.mmPDF(hourWidth * (widthRect[j] - xPosRect[j])), GeneralFunctions.mmPDF(2)));
                                 }
                             }
                         }
@@ -594,11 +594,11 @@ namespace Build_App_Windows_Client
 
 
                             //draw datelines
-                            gfx.DrawLine(new XPen(Color.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
+                            gfx.DrawLine(new XPen(XColors.Black, realTopLine == 20 ? 0.75f : 0.7f), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(200), GeneralFunctions.mmPDF(realTopLine));
 
                             //draw lines vertical to second workspace
                             foreach (float item in xPosLineDatePan)
-                            { gfx.DrawLine(new XPen(Color.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
+                            { gfx.DrawLine(new XPen(XColors.Black, 0.5), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(realTopLine), GeneralFunctions.mmPDF(item), GeneralFunctions.mmPDF(topLine)); }
                         }
 
                         // This value is not read again for this worker, since the next worker
@@ -606,7 +606,7 @@ namespace Build_App_Windows_Client
                         lastWeek = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(notSetDate, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
 
                         //draw frame
-                        gfx.DrawRectangle(new XPen(Color.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(topLine - 20));
+                        gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(20), GeneralFunctions.mmPDF(190), GeneralFunctions.mmPDF(topLine - 20));
 
                         // This increase has no effect on any later drawing.
                         topLine = topLine + lineHeight;

@@ -141,7 +141,7 @@ namespace Build_App_Windows_Client
                         client.LinkedLoginsAdd(Ouder.CustomerID, Ouder.Password, AF.Int64Parse(S.tbUID.Text), S.tbLogin.Text, S.tbPWD.Text);
                         // The list is reloaded from the server and the grid rebound, so the grid
                         // shows the server's list after the add.
-                        Ouder.dtLinkedLogins = AF.ConvertXMLStringToDataTable(client.LinkedLoginsGet(this.CustomerID, this.Password));
+                        Ouder.dtLinkedLogins = AF.ConvertXMLStringToDataTable(client.LinkedLoginsGet(Ouder.CustomerID, Ouder.Password));
                     }
                     HaalLinkedLogins();
                 }
@@ -170,7 +170,7 @@ namespace Build_App_Windows_Client
                         // The server delete runs before the grid removes the row; if it throws,
                         // the catch reports it and e.Cancel stays false.
                         client.LinkedLoginsDelete(Ouder.CustomerID, Ouder.Password, AF.Int64Parse(e.Row.Cells["CustomerID"].Value.ToString()), e.Row.Cells["Login"].Value.ToString());
-                        Ouder.dtLinkedLogins = AF.ConvertXMLStringToDataTable(client.LinkedLoginsGet(this.CustomerID, this.Password));
+                        Ouder.dtLinkedLogins = AF.ConvertXMLStringToDataTable(client.LinkedLoginsGet(Ouder.CustomerID, Ouder.Password));
                     }
                     HaalLinkedLogins();
                 }

@@ -625,6 +625,7 @@ namespace Build_App_Windows_Client
             this.tbMondayPauze.TabIndex = 125;
             this.tbMondayPauze.Text = "30";
             this.tbMondayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbMondayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbMondayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label28
@@ -705,6 +706,7 @@ namespace Build_App_Windows_Client
             this.tbSundayPauze.TabIndex = 145;
             this.tbSundayPauze.Text = "0";
             this.tbSundayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbSundayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbSundayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label34
@@ -735,6 +737,7 @@ namespace Build_App_Windows_Client
             this.tbSaturdayPauze.TabIndex = 142;
             this.tbSaturdayPauze.Text = "0";
             this.tbSaturdayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbSaturdayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbSaturdayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label33
@@ -765,6 +768,7 @@ namespace Build_App_Windows_Client
             this.tbFridayPauze.TabIndex = 139;
             this.tbFridayPauze.Text = "30";
             this.tbFridayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbFridayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbFridayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label32
@@ -795,6 +799,7 @@ namespace Build_App_Windows_Client
             this.tbThursdayPauze.TabIndex = 136;
             this.tbThursdayPauze.Text = "30";
             this.tbThursdayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbThursdayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbThursdayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label31
@@ -825,6 +830,7 @@ namespace Build_App_Windows_Client
             this.tbWednesdayPauze.TabIndex = 133;
             this.tbWednesdayPauze.Text = "30";
             this.tbWednesdayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbWednesdayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbWednesdayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // label30
@@ -855,6 +861,7 @@ namespace Build_App_Windows_Client
             this.tbTuesdayPauze.TabIndex = 130;
             this.tbTuesdayPauze.Text = "30";
             this.tbTuesdayPauze.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tbTuesdayPauze.TextChanged += new System.EventHandler(this.dgDayPauzeChanged);
             this.tbTuesdayPauze.Leave += new System.EventHandler(this.dgDagPauzeLeave);
             // 
             // groupBox2
