@@ -1,6 +1,7 @@
 // The stand-ins program: starts, in one process, the stand-ins for the services the back office
 // talks to - its own server (LinkService*.cs, contract LinkToServer.ILink), the geocoding/routing
-// service (GeoStandIn.cs) - and keeps them running until stdin closes or the process is killed.
+// service (GeoStandIn.cs) and the social-security services of RSZComm (SocialSecurityStandIn.cs) -
+// and keeps them running until stdin closes or the process is killed.
 // Usage: mono Stubs.exe DATA.xml   (the server's data; created and seeded when missing)
 // Tests host the same in-process: using (Stubs.Program.StartAll(path)) { ... }.
 using System;
@@ -16,11 +17,14 @@ namespace Stubs
     {
         public ServiceHost Link { get; internal set; }
         public GeoStandIn Geo { get; internal set; }
+        public SocialSecurityStandIn SocialSecurity { get; internal set; }
 
         public void Dispose()
         {
+            try { SocialSecurity?.Stop(); } catch (Exception) { }
             try { Geo?.Stop(); } catch (Exception) { }
             try { if (Link != null) { if (Link.State == CommunicationState.Opened) Link.Close(); else Link.Abort(); } } catch (Exception) { Link.Abort(); }
+            SocialSecurity = null;
             Geo = null;
             Link = null;
         }
@@ -29,13 +33,14 @@ namespace Stubs
     public static class Program
     {
         /// <summary>Starts every stand-in (on its default address unless given); the server keeps its data in dataPath.</summary>
-        public static StandIns StartAll(string dataPath, string linkAddress = LinkService.DefaultAddress, string geoPrefix = GeoStandIn.DefaultPrefix)
+        public static StandIns StartAll(string dataPath, string linkAddress = LinkService.DefaultAddress, string geoPrefix = GeoStandIn.DefaultPrefix, string socialSecurityPrefix = SocialSecurityStandIn.DefaultPrefix)
         {
             StandIns s = new StandIns();
             try
             {
                 s.Link = LinkService.StartHost(dataPath, linkAddress);
                 s.Geo = GeoStandIn.Start(geoPrefix);
+                s.SocialSecurity = SocialSecurityStandIn.Start(socialSecurityPrefix);
                 return s;
             }
             catch
@@ -54,7 +59,7 @@ namespace Stubs
             }
             using (StandIns s = StartAll(args[0]))
             {
-                Console.WriteLine("Stand-ins running: server " + LinkService.DefaultAddress + " (data " + Path.GetFullPath(args[0]) + "), geo " + GeoStandIn.DefaultPrefix);
+                Console.WriteLine("Stand-ins running: server " + LinkService.DefaultAddress + " (data " + Path.GetFullPath(args[0]) + "), geo " + GeoStandIn.DefaultPrefix + ", social security " + SocialSecurityStandIn.DefaultPrefix);
                 Console.Out.Flush();
                 ManualResetEvent stop = new ManualResetEvent(false);
                 Console.CancelKeyPress += (o, e) => { e.Cancel = true; stop.Set(); };

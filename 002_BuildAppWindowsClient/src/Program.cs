@@ -30,7 +30,14 @@ namespace Build_App_Windows_Client
             f.CustomerID = new Soldaza.AlgemeneFuncties().Int64Parse(S.tbUID.Text);
             // Login and password are joined by a newline, as LinkedCustomerAccounts does.
             f.Password = S.tbLogin.Text + "\n" + S.tbPWD.Text;
-            Application.Run(f);
+            try
+            {
+                Application.Run(f);
+            }
+            catch (ObjectDisposedException) when (f.IsDisposed)
+            {
+                // Form1_Load closed the form (no rights); under Mono Run then finds it disposed.
+            }
         }
     }
 }
