@@ -39,6 +39,22 @@ namespace Stubs
                 return reply.ToString();
             });
 
+        /// <summary>
+        /// Adds a customer with one Owner login, so a linked account can be added and switched to.
+        /// In process only: nothing on the wire reaches this, and only tests call it.
+        /// </summary>
+        public static long AddCustomerForTest(string name, string login, string password)
+        {
+            lock (Gate)
+            {
+                long id = L(V(Insert(Customers, "Name", name), "ID"));
+                Insert(Logins, "CustomerID", id, "Login", login, "Password", password, "SecurityLevel", 1L, "Enabled", true);
+                Data.AcceptChanges();
+                Save();
+                return id;
+            }
+        }
+
         static IEnumerable<DataRow> OwnLinks(long customerId, DataRow login) =>
             Rows(LinkedLogins, customerId).Where(r => V(r, "OwnerLogin") == V(login, "Login")).OrderBy(r => L(V(r, "ID")));
 
@@ -496,11 +512,11 @@ namespace Stubs
         protected static DataTable Werven => Table("Werven", KantoorColumns.Concat(new[] { "RSZWorkplaceId", "CheckInAtWork" }).ToArray());
         protected static DataTable Kantoren => Table("Kantoren", KantoorColumns);
 
-        static readonly string[] KantoorReplyColumns = { "ID", "ReferenceID", "Description", "Full Address", "FullAddress", "Latitude", "Longitude", "Information", "Active", "StartHour", "StopHour", "MaxDistance" };
+        static readonly string[] KantoorReplyColumns = { "ID", "ReferenceID", "Description", "FullAddress", "Latitude", "Longitude", "Information", "Active", "StartHour", "StopHour", "MaxDistance" };
 
         static DataRow AddPlace(Reply reply, DataRow r, params object[] more)
         {
-            DataRow a = reply.AddFrom(r, "ReferenceID", V(r, "Referentie"), "Description", V(r, "Naam"), "Full Address", V(r, "Adres"), "FullAddress", V(r, "Adres"),
+            DataRow a = reply.AddFrom(r, "ReferenceID", V(r, "Referentie"), "Description", V(r, "Naam"), "FullAddress", V(r, "Adres"),
                 "StartHour", V(r, "WerfAanvangsUur"), "StopHour", V(r, "WerfEindUur"), "MaxDistance", V(r, "AfstandToegelaten"));
             Put(a, more);
             return a;

@@ -468,7 +468,8 @@ namespace Build_App_Windows_Client
 					myProcess.StartInfo.Verb = "open";
 					myProcess.StartInfo.UseShellExecute = true;
 					myProcess.StartInfo.FileName = fileName;
-					myProcess.Start();
+					// Without a program for PDF files the open fails; the report stays in the temp folder.
+					try { myProcess.Start(); } catch (System.ComponentModel.Win32Exception) { }
 				}
 				else
 				{

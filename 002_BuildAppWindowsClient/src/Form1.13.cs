@@ -510,7 +510,8 @@ namespace Build_App_Windows_Client
                     // system associates with it.
                     pr.StartInfo.UseShellExecute = true;
                     pr.StartInfo.FileName = Path.Combine(vlTempFileDir ?? string.Empty, vlTempFileName);
-                    pr.Start();
+                    // Without a program for PDF files the open fails; the report stays in the temp folder.
+                    try { pr.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else
                 {

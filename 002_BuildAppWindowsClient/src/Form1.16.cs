@@ -381,7 +381,7 @@ namespace Build_App_Windows_Client
             this.cbSitesActive.Text = "Active Only";
             this.cbSitesActive.ThreeState = true;
             this.cbSitesActive.UseVisualStyleBackColor = true;
-            this.cbSitesActive.CheckedChanged += new System.EventHandler(this.cbSitesActive_CheckedChanged);
+            this.cbSitesActive.CheckStateChanged += new System.EventHandler(this.cbSitesActive_CheckedChanged);
             // 
             // btnSitesNearbySearch
             // 

@@ -538,7 +538,7 @@ namespace Build_App_Windows_Client
                     DataRow drSite = dtSites.NewRow();
                     drSite["ID"] = dgWerven.SelectedRows[i].Cells["ID"].Value;
                     double[] Punt = new double[2];
-                    Punt = GeneralFunctions.GetGeoLocationForAddress(dgWerven.SelectedRows[i].Cells["Full Address"].Value.ToString());
+                    Punt = GeneralFunctions.GetGeoLocationForAddress(dgWerven.SelectedRows[i].Cells["FullAddress"].Value.ToString());
                     // The first returned value is stored as latitude and the second as longitude.
                     drSite["Latitude"] = Punt[0];
                     drSite["Longitude"] = Punt[1];
@@ -575,7 +575,7 @@ namespace Build_App_Windows_Client
                 WE.WerfID = GeneralFunctions.Int64Parse(dgWerven.Rows[e.RowIndex].Cells["ID"].Value.ToString());
                 WE.tbReferentie.Text = dgWerven.Rows[e.RowIndex].Cells["ReferenceID"].Value.ToString();
                 WE.tbNaam.Text = dgWerven.Rows[e.RowIndex].Cells["Description"].Value.ToString();
-                WE.tbAddress.Text = dgWerven.Rows[e.RowIndex].Cells["Full Address"].Value.ToString();
+                WE.tbAddress.Text = dgWerven.Rows[e.RowIndex].Cells["FullAddress"].Value.ToString();
                 WE.tbLatitude.Text = dgWerven.Rows[e.RowIndex].Cells["Latitude"].Value.ToString();
                 WE.tbLongitude.Text = dgWerven.Rows[e.RowIndex].Cells["Longitude"].Value.ToString();
                 WE.tbInformation.Text = dgWerven.Rows[e.RowIndex].Cells["Information"].Value.ToString();
@@ -625,7 +625,7 @@ namespace Build_App_Windows_Client
                 KE.WerfID = GeneralFunctions.Int64Parse(dgKantoren.Rows[e.RowIndex].Cells["ID"].Value.ToString());
                 KE.tbReferentie.Text = dgKantoren.Rows[e.RowIndex].Cells["ReferenceID"].Value.ToString();
                 KE.tbNaam.Text = dgKantoren.Rows[e.RowIndex].Cells["Description"].Value.ToString();
-                KE.tbAddress.Text = dgKantoren.Rows[e.RowIndex].Cells["Full Address"].Value.ToString();
+                KE.tbAddress.Text = dgKantoren.Rows[e.RowIndex].Cells["FullAddress"].Value.ToString();
                 KE.tbLatitude.Text = dgKantoren.Rows[e.RowIndex].Cells["Latitude"].Value.ToString();
                 KE.tbLongitude.Text = dgKantoren.Rows[e.RowIndex].Cells["Longitude"].Value.ToString();
                 KE.tbInformation.Text = dgKantoren.Rows[e.RowIndex].Cells["Information"].Value.ToString();

@@ -25,7 +25,7 @@ namespace Build_App_Windows_Client
 
                 dt.TableName = "Sites";
 
-                // Each selected office is geocoded one by one from its "Full Address" cell, and
+                // Each selected office is geocoded one by one from its "FullAddress" cell, and
                 // the coordinates are sent to the service together in one "Sites" table. The
                 // result is read as latitude at index 0 and longitude at index 1.
                 for (int i = 0; i < dgKantoren.SelectedRows.Count; i++)
@@ -33,7 +33,7 @@ namespace Build_App_Windows_Client
                     DataRow row = dt.NewRow();
                     row["ID"] = dgKantoren.SelectedRows[i].Cells["ID"].Value;
                     double[] LogOn = new double[2];
-                    LogOn = GeneralFunctions.GetGeoLocationForAddress(dgKantoren.SelectedRows[i].Cells["Full Address"].Value.ToString());
+                    LogOn = GeneralFunctions.GetGeoLocationForAddress(dgKantoren.SelectedRows[i].Cells["FullAddress"].Value.ToString());
                     row["Latitude"] = LogOn[0];
                     row["Longitude"] = LogOn[1];
                     dt.Rows.Add(row);

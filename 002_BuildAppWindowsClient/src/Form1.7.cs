@@ -684,7 +684,8 @@ namespace Build_App_Windows_Client
                     process.StartInfo.Verb = "open";
                     process.StartInfo.UseShellExecute = true;
                     process.StartInfo.FileName = filename;
-                    process.Start();
+                    // Without a program for PDF files the open fails; the report stays in the temp folder.
+                    try { process.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else
                 {

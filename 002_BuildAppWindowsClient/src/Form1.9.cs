@@ -444,7 +444,8 @@ namespace Build_App_Windows_Client
                     proc.StartInfo.Verb = "open";
                     proc.StartInfo.UseShellExecute = true;
                     proc.StartInfo.FileName = fileName;
-                    proc.Start();
+                    // Without a program for PDF files the open fails; the report stays in the temp folder.
+                    try { proc.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else { MessageBox.Show("No data available"); }
                 // The progress text is cleared only on success; the catch block leaves it as it

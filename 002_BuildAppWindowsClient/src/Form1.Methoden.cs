@@ -883,7 +883,8 @@ namespace Build_App_Windows_Client
                     doc.StartInfo.Verb = "open";
                     doc.StartInfo.UseShellExecute = true;
                     doc.StartInfo.FileName = resultPDF;
-                    doc.Start();
+                    // Without a program for PDF files the open fails; the report stays in the temp folder.
+                    try { doc.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else
                 {

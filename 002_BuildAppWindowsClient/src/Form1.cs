@@ -18,7 +18,7 @@ namespace Build_App_Windows_Client
         /// No initializer, so this stays null until assigned. Check it for null before reading its
         /// length or elements.
         /// </summary>
-        private double[] PuntenSitesNearby;
+        private double[] PuntenSitesNearby = new double[0];
         /// <summary>
         /// Initialized false. When set, it should suppress the settings checks while controls are
         /// filled in code, so that loading values does not count as a user edit.

@@ -645,7 +645,8 @@ namespace Build_App_Windows_Client
                     // file type.
                     p.StartInfo.UseShellExecute = true;
                     p.StartInfo.FileName = SourceName;
-                    p.Start();
+                    // Without a program for PDF files the open fails; the report stays in the temp folder.
+                    try { p.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else
                 {
