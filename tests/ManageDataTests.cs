@@ -53,11 +53,20 @@ namespace Tests
         static void DoubleClick(Form1 f, string grid, string handler, DataGridViewRow r) =>
             Ui.Invoke(f, handler, Grid(f, grid), new DataGridViewCellEventArgs(1, r.Index));
 
-        /// <summary>The Delete key on the selected rows of a grid (asks "Are you sure to delete?").</summary>
-        static List<string> DeleteSelected(DataGridView g)
+        /// <summary>
+        /// The Delete key on the selected rows of a grid: the grid raises UserDeletingRow for each
+        /// row, as WinForms does (Mono's grid skips the event, so it is raised here), and the
+        /// program's handler asks "Are you sure to delete?" and deletes on the server.
+        /// </summary>
+        static List<string> DeleteSelected(DataGridView g, DialogResult answer = DialogResult.Yes)
         {
-            MethodInfo mi = typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return Ui.CollectMessages(() => { mi.Invoke(g, new object[] { Keys.Delete }); Ui.Settle(); }, DialogResult.Yes);
+            MethodInfo raise = typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.Instance | BindingFlags.NonPublic);
+            return Ui.CollectMessages(() =>
+            {
+                foreach (DataGridViewRow r in g.SelectedRows.Cast<DataGridViewRow>().ToList())
+                    raise.Invoke(g, new object[] { new DataGridViewRowCancelEventArgs(r) });
+                Ui.Settle();
+            }, answer);
         }
 
         /// <summary>A mouse click on a control (a check box steps to its next state).</summary>
@@ -184,6 +193,11 @@ namespace Tests
                 Assert.Empty(SaveWerf(Ui.Find<WervenEdit>(), near, "Near " + Run, address));
 
                 TextBox where = Ui.Control<TextBox>(f, "tbSitesNearAddress"), metres = Ui.Control<TextBox>(f, "tbSitesNearinMeters");
+                // An address typed but not searched yet: a reload lists all sites.
+                where.Text = "Typed only " + Run;
+                Assert.Empty(Ui.CollectMessages(() => { f.ShowData(); Ui.Settle(); }));
+                Assert.Single(Rows(f, "dgWerven", "ReferenceID", near));
+
                 where.Text = address;
                 metres.Text = "3";
                 Assert.Empty(Ui.CollectMessages(() => { Click(f, "btnSitesNearbySearch"); Ui.Settle(); }));
@@ -205,11 +219,6 @@ namespace Tests
                 Assert.Equal("", where.Text);
                 Assert.Single(Rows(f, "dgWerven", "ReferenceID", near));
 
-                // An address typed without Search: the next reload lists all sites.
-                where.Text = "Nowhere typed only";
-                Assert.Empty(Ui.CollectMessages(() => { f.ShowData(); Ui.Settle(); }));
-                Assert.Single(Rows(f, "dgWerven", "ReferenceID", near));
-                where.Text = "";
             }
             finally { Ui.Close(f); }
         }
@@ -606,6 +615,38 @@ namespace Tests
                 Assert.Equal(new[] { "Are you sure to delete? " }, DeleteSelected(Grid(f, "dgReasonsToStop")));
                 f.ShowData();
                 Assert.Empty(Rows(f, "dgReasonsToStop", "Reason", a));
+            }
+            finally { Ui.Close(f); }
+        }
+
+        /// <summary>
+        /// The Manage grids ask once per reload: No keeps every selected row (asked for each),
+        /// Yes deletes all selected rows after one question.
+        /// </summary>
+        [Fact]
+        public void DeletingSeveralRowsAsksOnceAndNoKeepsThem()
+        {
+            Form1 f = OpenOn("tpReasonsToStop");
+            try
+            {
+                string[] reasons = { "Keep A " + Run, "Keep B " + Run };
+                foreach (string reason in reasons)
+                {
+                    Click(f, "btnReasonsToStopAdd");
+                    ReasonsToStopEdit rs = Ui.Find<ReasonsToStopEdit>();
+                    Type(rs, "tbReason", reason);
+                    Assert.Empty(Ui.CollectMessages(() => { Click(rs, "btnOK"); Ui.Settle(); }));
+                }
+                DataGridView g = Grid(f, "dgReasonsToStop");
+                Select(g, reasons.Select(r => Row(f, "dgReasonsToStop", "Reason", r)).ToArray());
+                Assert.Equal(2, DeleteSelected(g, DialogResult.No).Count);
+                f.ShowData();
+                Assert.All(reasons, r => Assert.Single(Rows(f, "dgReasonsToStop", "Reason", r)));
+
+                Select(g, reasons.Select(r => Row(f, "dgReasonsToStop", "Reason", r)).ToArray());
+                Assert.Equal(new[] { "Are you sure to delete? " }, DeleteSelected(g));
+                f.ShowData();
+                Assert.All(reasons, r => Assert.Empty(Rows(f, "dgReasonsToStop", "Reason", r)));
             }
             finally { Ui.Close(f); }
         }

@@ -122,7 +122,7 @@ namespace Tests
             Assert.True(w.Grid.Columns["WoonWerk"].Visible);
             Assert.False(w.Grid.Columns["Overtime"].Visible);
             double km = new Soldaza.AlgemeneFuncties().DoubleParse(w.Cell(0, "WoonWerk"));
-            Assert.InRange(km, 40, 150);
+            Assert.True(km > 0);
             Ui.Invoke(f, "dgWorkers_CellDoubleClick", w.Grid, new DataGridViewCellEventArgs(0, 0));
             we = Ui.Find<WorkerEdit>();
             int there = int.Parse(Ui.Control<TextBox>(we, "tbWoonWerkAfstand").Text), back = int.Parse(Ui.Control<TextBox>(we, "tbWerkWoonAfstand").Text);

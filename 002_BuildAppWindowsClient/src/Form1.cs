@@ -15,8 +15,7 @@ namespace Build_App_Windows_Client
         /// </summary>
         private bool Stopping = false;
         /// <summary>
-        /// No initializer, so this stays null until assigned. Check it for null before reading its
-        /// length or elements.
+        /// Empty until a nearby search fills it.
         /// </summary>
         private double[] PuntenSitesNearby = new double[0];
         /// <summary>
