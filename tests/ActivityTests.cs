@@ -15,20 +15,15 @@ namespace Tests
     /// its own worker, so the worker view shows only its own registrations.
     /// </summary>
     [Collection("Program")]
-    public class ActivityTests : IDisposable
+    public class ActivityTests : Form1Test
     {
         // Shared master data, entered once through the Manage Data dialogs.
         static string Employer, SiteA, SiteB, OfficeA;
         static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 6);
         static readonly DateTime Day = DateTime.Today;
 
-        readonly Form1 f;
-
         public ActivityTests()
         {
-            Form1 opened = null;
-            Ui.CollectMessages(() => opened = Ui.Open());
-            f = opened;
             if (Employer == null)
             {
                 Employer = "Employer " + Tag;
@@ -44,61 +39,11 @@ namespace Tests
             }
         }
 
-        public void Dispose()
-        {
-            foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => o != f).ToList()) Ui.Close(open);
-            Ui.Close(f);
-        }
-
         #region The program as the tests drive it
 
         static void NoMessages(List<string> messages) => Assert.True(messages.Count == 0, string.Join("\n", messages));
 
-        static void Text(Control form, string name, string value) => Ui.Control<Control>(form, name).Text = value;
         static string Text(Control form, string name) => Ui.Control<Control>(form, name).Text;
-
-        /// <summary>Opens a dialog with Form1's own handler, fills it and presses OK; the dialog is closed afterwards.</summary>
-        T Save<T>(string openHandler, Action<T> fill) where T : Form
-        {
-            Ui.Invoke(f, openHandler);
-            T dialog = Ui.Find<T>();
-            fill(dialog);
-            Ui.Invoke(dialog, "btnOK_Click");
-            Ui.Settle(100);
-            Assert.True(dialog.IsDisposed || !dialog.Visible, "the dialog stayed open");
-            return dialog;
-        }
-
-        /// <summary>Opens a dialog, fills it and presses OK; returns the messages it showed (the dialog stays open on an error).</summary>
-        List<string> Enter<T>(string openHandler, Action<T> fill) where T : Form
-        {
-            Ui.Invoke(f, openHandler);
-            T dialog = Ui.Find<T>();
-            fill(dialog);
-            List<string> messages = Ui.CollectMessages(() => Ui.Invoke(dialog, "btnOK_Click"));
-            Ui.Settle(100);
-            if (!dialog.IsDisposed) Ui.Close(dialog);
-            return messages;
-        }
-
-        /// <summary>While it lives, an open ZoekIets picks the entry with this description.</summary>
-        static IDisposable Pick(string description) => Ui.AnswerModal<ZoekIets>(z => true, z =>
-        {
-            DataGridView dg = Ui.Control<DataGridView>(z, "dgZoek");
-            DataGridViewRow row = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Description"].Value.ToString() == description);
-            Ui.Invoke(z, "dgZoek_CellDoubleClick", dg, new DataGridViewCellEventArgs(0, row.Index));
-        });
-
-        string NewPlace<T>(string openHandler, string name, string address) where T : Form
-        {
-            Assert.Empty(Ui.CollectMessages(() => Save<T>(openHandler, w =>
-            {
-                Text(w, "tbReferentie", name.Replace(" ", ""));
-                Text(w, "tbNaam", name);
-                Text(w, "tbAddress", address);
-            })));
-            return name;
-        }
 
         /// <summary>A worker of its own for the test, entered in WorkerEdit; shown in the worker view.</summary>
         string NewWorker(string job)
@@ -116,17 +61,6 @@ namespace Tests
                 })));
             ShowWorker(name);
             return name;
-        }
-
-        /// <summary>The Activity tab by worker, as the user picks the worker from the drop-down.</summary>
-        void ShowWorker(string name)
-        {
-            Ui.Field<TabControl>(f, "tabControl1").SelectedTab = Ui.Field<TabPage>(f, "tpActivity");
-            Ui.Field<RadioButton>(f, "rbWorker").Checked = true;
-            ComboBox cb = Ui.Field<ComboBox>(f, "cbWorkers");
-            Ui.Invoke(f, "cbWorkers_DropDown");
-            cb.SelectedIndex = cb.FindStringExact(name);
-            Ui.Settle(50);
         }
 
         /// <summary>The Activity tab by date: every worker on that day.</summary>

@@ -73,7 +73,7 @@ namespace Tests
         static void UserClick(Control c) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 
-        static void Click(Form form, string button) { System.IO.File.AppendAllText("/tmp/md-steps.log", DateTime.Now.ToString("HH:mm:ss ") + form.Name + "." + button + "\n"); Ui.Control<Button>(form, button).PerformClick(); }
+        static void Click(Form form, string button) => Ui.Control<Button>(form, button).PerformClick();
 
         static void Type(Form form, string box, string text) => Ui.Control<TextBox>(form, box).Text = text;
 

@@ -30,6 +30,10 @@ namespace Build_App_Windows_Client
             f.CustomerID = new Soldaza.AlgemeneFuncties().Int64Parse(S.tbUID.Text);
             // Login and password are joined by a newline, as LinkedCustomerAccounts does.
             f.Password = S.tbLogin.Text + "\n" + S.tbPWD.Text;
+            // Mono creates a control's window on the thread that first shows it and marshals every
+            // later Invoke to that thread; the report threads show this label, so its window is made
+            // here, on the UI thread, where .NET marshals their calls.
+            f.Shown += (s, e) => f.Controls.Find("lblFullScreen", true)[0].Handle.ToString();
             try
             {
                 Application.Run(f);
