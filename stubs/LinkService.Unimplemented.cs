@@ -1,6 +1,6 @@
-// Stands in for the program's own server: the ILink operations this stand-in does not (yet) serve.
-// Each one throws NotImplementedException. When an area is implemented, move its operations
-// out of this file into that area's LinkService.<Area>.cs.
+// Stands in for the program's own server: the ILink operations that no code of the program calls.
+// Each one throws NotImplementedException. Should the program come to call one, move it out of
+// this file into its area's LinkService.<Area>.cs and serve it there.
 using System;
 using System.Data;
 

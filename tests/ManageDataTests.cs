@@ -23,12 +23,15 @@ namespace Tests
         {
             Form1 f = null;
             Ui.CollectMessages(() => f = Ui.Open());
-            Ui.Field<TabControl>(f, "tabControl1").SelectedTab = Ui.Field<TabPage>(f, "tpManage");
-            Ui.Settle();
-            TabControl tcData = Ui.Field<TabControl>(f, "tcData");
-            TabPage page = Ui.Field<TabPage>(f, tabPage);
-            if (tcData.SelectedTab == page) f.ShowData(); else tcData.SelectedTab = page;
-            Ui.Settle();
+            Assert.Empty(Ui.CollectMessages(() =>
+            {
+                Ui.Field<TabControl>(f, "tabControl1").SelectedTab = Ui.Field<TabPage>(f, "tpManage");
+                Ui.Settle();
+                TabControl tcData = Ui.Field<TabControl>(f, "tcData");
+                TabPage page = Ui.Field<TabPage>(f, tabPage);
+                if (tcData.SelectedTab == page) f.ShowData(); else tcData.SelectedTab = page;
+                Ui.Settle();
+            }));
             return f;
         }
 
