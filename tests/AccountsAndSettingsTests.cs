@@ -116,11 +116,11 @@ namespace Tests
                 // The Del key on the main account, then on the linked one.
                 g.ClearSelection();
                 g.Rows[0].Selected = true;
-                WorkersTests.PressDelete(g);
+                Ui.PressDelete(g);
                 DataGridViewRow linked = Rows(g).First(r => r.Cells["Name"].Value.ToString() == "Customer " + tag);
                 g.ClearSelection();
                 linked.Selected = true;
-                WorkersTests.PressDelete(g);
+                Ui.PressDelete(g);
                 after = Rows(Ui.Control<DataGridView>(d, "dgLijst")).Select(r => r.Cells["Name"].Value.ToString()).ToArray();
                 d.Close();
             }))
@@ -281,7 +281,7 @@ namespace Tests
             // Deleted with the Del key: the login no longer opens the program.
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
-            Assert.Equal(new[] { "Are you sure to delete? " }, Ui.CollectMessages(() => WorkersTests.PressDelete(grid), DialogResult.Yes));
+            Assert.Equal(new[] { "Are you sure to delete? " }, Ui.CollectMessages(() => Ui.PressDelete(grid), DialogResult.Yes));
             Ui.Invoke(f, "tcSettings_SelectedIndexChanged");
             Assert.Empty(Rows(grid));
             Form1 gone = null;

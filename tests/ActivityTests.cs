@@ -95,8 +95,11 @@ namespace Tests
         }
 
         /// <summary>Deletes a grid row as the user does (Del), answering the confirmation with Yes.</summary>
-        List<string> Delete(DataGridView dg, DataGridViewRow row) =>
-            Ui.CollectMessages(() => Ui.Invoke(f, "dgReports_UserDeletingRow", dg, new DataGridViewRowCancelEventArgs(row)), DialogResult.Yes);
+        static List<string> Delete(DataGridView dg, DataGridViewRow row)
+        {
+            Select(dg, row);
+            return Ui.CollectMessages(() => Ui.PressDelete(dg), DialogResult.Yes);
+        }
 
         void Times<T>(T dialog, string start, string stop) where T : Form
         {

@@ -57,20 +57,11 @@ namespace Tests
             Ui.Invoke(f, handler, Grid(f, grid), new DataGridViewCellEventArgs(1, r.Index));
 
         /// <summary>
-        /// The Delete key on the selected rows of a grid: the grid raises UserDeletingRow for each
-        /// row, as WinForms does (Mono's grid skips the event, so it is raised here), and the
-        /// program's handler asks "Are you sure to delete?" and deletes on the server.
+        /// The Delete key on the selected rows of a grid: the program's handler asks "Are you sure
+        /// to delete?" and deletes on the server.
         /// </summary>
-        static List<string> DeleteSelected(DataGridView g, DialogResult answer = DialogResult.Yes)
-        {
-            MethodInfo raise = typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.Instance | BindingFlags.NonPublic);
-            return Ui.CollectMessages(() =>
-            {
-                foreach (DataGridViewRow r in g.SelectedRows.Cast<DataGridViewRow>().ToList())
-                    raise.Invoke(g, new object[] { new DataGridViewRowCancelEventArgs(r) });
-                Ui.Settle();
-            }, answer);
-        }
+        static List<string> DeleteSelected(DataGridView g, DialogResult answer = DialogResult.Yes) =>
+            Ui.CollectMessages(() => { Ui.PressDelete(g); Ui.Settle(); }, answer);
 
         /// <summary>A mouse click on a control (a check box steps to its next state).</summary>
         static void UserClick(Control c) =>

@@ -188,11 +188,16 @@ namespace Tests
             Assert.InRange((DateTime.Parse(Cell(trips[0], "StopTime")) - DateTime.Parse(Cell(trips[0], "StartTime"))).TotalSeconds,
                 toSite / (Stubs.GeoStandIn.SpeedKmh / 3.6) - 1.5, toSite / (Stubs.GeoStandIn.SpeedKmh / 3.6) + 1.5);
 
-            // Save the trip between the site and the office: it leaves the grid and is not proposed again.
+            // Save the trip between the site and the office, not the last row: exactly that row leaves
+            // the grid, the others stay, and it is not proposed again.
+            string Trip(DataGridViewRow r) => Cell(r, "Worker") + ":" + Cell(r, "StartLocation") + ">" + Cell(r, "StopLocation");
+            List<string> Shown() => dg.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(Trip).ToList();
+            List<string> left = Shown();
+            left.Remove(Trip(trips[1]));
             dg.ClearSelection();
             trips[1].Selected = true;
-            Assert.Empty(Run(() => Ui.Invoke(f, "btnSaveGeneratedTrips_Click"),
-                () => dg.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow && Cell(r, "Worker") == worker) == 2 && !Ui.Field<Label>(f, "lblFullScreen").Visible));
+            Assert.Empty(Run(() => Ui.Invoke(f, "btnSaveGeneratedTrips_Click"), () => Shown().Count == left.Count && !Ui.Field<Label>(f, "lblFullScreen").Visible));
+            Assert.Equal(left, Shown());
             Assert.Equal(new[] { "HOME>" + Site, Office + ">HOME" }, Detect().Select(r => Cell(r, "StartLocation") + ">" + Cell(r, "StopLocation")));
 
             // A day without stays proposes nothing.

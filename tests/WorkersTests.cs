@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Build_App_Windows_Client;
 using Build_App_Windows_Client.LinkToServer;
@@ -86,7 +85,7 @@ namespace Tests
             // Delete: the Del key on the selected row, confirmed with Yes.
             w.Grid.ClearSelection();
             w.Grid.Rows[0].Selected = true;
-            Assert.Equal(new[] { "Are you sure to delete? " }, Ui.CollectMessages(() => PressDelete(w.Grid), DialogResult.Yes));
+            Assert.Equal(new[] { "Are you sure to delete? " }, Ui.CollectMessages(() => Ui.PressDelete(w.Grid), DialogResult.Yes));
             Ui.Invoke(w.Form, "tcData_SelectedIndexChanged");
             Assert.Empty(w.Names);
             Ui.Close(w.Form);
@@ -194,26 +193,6 @@ namespace Tests
                 Ui.Invoke(z, "dgZoek_CellDoubleClick", g, new DataGridViewCellEventArgs(0, row.Index));
             }))
                 Assert.Empty(Ui.CollectMessages(() => Ui.Invoke(owner, handler)));
-        }
-
-        /// <summary>
-        /// The Del key on a grid, as WinForms on .NET handles it: for each selected row the grid
-        /// raises UserDeletingRow and, unless a handler cancels, removes the row. (Mono's grid
-        /// removes the rows without raising the event.)
-        /// </summary>
-        internal static void PressDelete(DataGridView grid)
-        {
-            Assert.True(grid.AllowUserToDeleteRows);
-            MethodInfo deleting = typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (DataGridViewRow row in grid.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Reverse().ToList())
-            {
-                DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(row);
-                deleting.Invoke(grid, new object[] { e });
-                // A handler that rebinds the grid leaves the row detached: nothing left to remove.
-                int index = grid.Rows.IndexOf(row);
-                if (!e.Cancel && index >= 0) grid.Rows.RemoveAt(index);
-            }
-            Ui.Settle(100);
         }
 
         /// <summary>What the tests read of Manage Data › Workers.</summary>

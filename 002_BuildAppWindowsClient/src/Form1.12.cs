@@ -425,7 +425,7 @@ namespace Build_App_Windows_Client
                     {
                         SetFullScreenText("Trip from '" + dgr.Cells["Startlocation"].Value.ToString() + "' to '" + dgr.Cells["Stoplocation"].Value.ToString() + "' for " + dgr.Cells["Worker"].Value.ToString() + " saved");
                         // Only trips the server answered with "OK" are removed from the grid.
-                        dgGeneratedTrips.Rows.Remove(dgr);
+                        ((DataRowView)dgr.DataBoundItem).Delete();
                     }
                 }
             }

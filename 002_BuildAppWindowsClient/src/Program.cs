@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PdfSharp.Fonts;
 
@@ -13,11 +16,17 @@ namespace Build_App_Windows_Client
         [STAThread]
         static void Main()
         {
+            // Under Mono, WCF's HTTP client goes on with parts of a call through the synchronization
+            // context the call began under; WinForms' context waits for the window thread, which
+            // waits for the call. The program posts nothing through that context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The PDF reports draw text with PDFsharp, which needs a font resolver where no system
             // fonts are known to it.
             GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+            if (Type.GetType("Mono.Runtime") != null)
+                Application.AddMessageFilter(new DeleteKeyFilter());
 
             Splash S = new Splash();
             S.tbUID.Text = Properties.Settings.Default.UID;
@@ -42,6 +51,38 @@ namespace Build_App_Windows_Client
             {
                 // Form1_Load closed the form (no rights); under Mono Run then finds it disposed.
             }
+        }
+    }
+
+    /// <summary>
+    /// Del on a grid as .NET's grid does it, for Mono, whose grid removes the selected rows without
+    /// raising UserDeletingRow: the program's handlers ask, delete on the server or cancel.
+    /// </summary>
+    public sealed class DeleteKeyFilter : IMessageFilter
+    {
+        const int WM_KEYDOWN = 0x100;
+        static readonly MethodInfo OnUserDeletingRow = typeof(DataGridView).GetMethod("OnUserDeletingRow", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg != WM_KEYDOWN || (Keys)(int)m.WParam != Keys.Delete)
+                return false;
+            DataGridView grid = Control.FromHandle(m.HWnd) as DataGridView;
+            if (grid == null || !grid.AllowUserToDeleteRows || grid.IsCurrentCellInEditMode)
+                return false;
+            foreach (DataGridViewRow row in grid.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList())
+            {
+                DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow.Invoke(grid, new object[] { e });
+                // A handler that binds the grid anew leaves the row out of it: nothing to remove.
+                if (e.Cancel || grid.Rows.IndexOf(row) < 0)
+                    continue;
+                if (row.DataBoundItem is DataRowView view)
+                    view.Delete();
+                else
+                    grid.Rows.Remove(row);
+            }
+            return true;
         }
     }
 }
