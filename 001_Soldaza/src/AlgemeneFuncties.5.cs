@@ -310,7 +310,7 @@ namespace Soldaza
                         // The first result set from TableID onward that has rows is shown. The
                         // last result set is shown even when it is empty, so the grid always gets
                         // a table when there is at least one.
-                        for (int i = TableID; i < dsTables.Tables.Count; i++)
+                        for (int i = TableID; i >= 0 && i < dsTables.Tables.Count; i++)
                         {
                             // Names use the index in the full DataSet. For example, the fourth
                             // result set becomes "Table3". Only tables from TableID up to the one
@@ -344,6 +344,9 @@ namespace Soldaza
             catch (Exception ex)
             {
                 ExecutingLock = false;
+                if (DGVVisible == true)
+                    SetControlVisibleonUIThread(dgView, true);
+                StopDGVWaitAnimation(dgView);
                 // The new message carries the original message plus its stack trace, and the
                 // original exception stays available as InnerException.
                 throw new Exception(ex.Message + "\r\n" + ex.StackTrace, ex);
@@ -442,6 +445,9 @@ namespace Soldaza
             catch (Exception ex)
             {
                 ExecutingLock = false;
+                if (DGVVisible == true)
+                    SetControlVisibleonUIThread(dgView, true);
+                StopDGVWaitAnimation(dgView);
                 throw new Exception(ex.Message + "\r\n" + ex.StackTrace, ex);
             }
             #endregion
