@@ -286,10 +286,10 @@ namespace Soldaza
                 {
                     try
                     {
-                        // The comparison reads DocumentText on the calling thread, before
-                        // marshalling. An equal value skips both the Invoke and a reload of the
+                        // The comparison reads DocumentText only on the UI thread, after
+                        // marshalling. An equal value skips a reload of the
                         // page.
-                        if (ctrl.DocumentText != Text)
+                        if (ctrl.InvokeRequired || ctrl.DocumentText != Text)
                         {
                             if (ctrl.InvokeRequired)
                                 ctrl.Invoke(new SetWebBrowserDocumentText(SetWebBrowserDocumentTextonUIThread), new object[] { ctrl, Text });
