@@ -117,10 +117,15 @@ namespace Soldaza {
           IPEndPoint endpoint = new IPEndPoint(new IPAddress(new byte[] { 132, 163, 4, 101 }), 13);
           stopwatch.Reset();
           stopwatch.Start();
-          // Connect and Receive have no timeout set here, so an unreachable or silent time server
-          // blocks the caller rather than counting toward the ten tries.
-          socket.Connect(endpoint);
-          int read = socket.Receive(buffer);
+          // A refused connection, a failed connect or a receive timeout counts as one of the ten
+          // tries.
+          int read = 0;
+          try {
+            socket.ReceiveTimeout = 5000;
+            socket.Connect(endpoint);
+            read = socket.Receive(buffer);
+          } catch (SocketException) {
+          }
           stopwatch.Stop();
           // Only a full 51-byte daytime reply is parsed; any shorter or longer read is discarded
           // and the loop tries again after 100 ms, up to 10 attempts.
@@ -339,8 +344,7 @@ namespace Soldaza {
       List<String> returnValue = new List<String>();
       List<Tuple<int, String>> GevondenResultaten = new List<Tuple<int, String>>();
       String ResultLine = "";
-      while (output.Peek() > -1) {
-        ResultLine = output.ReadLine();
+      while ((ResultLine = output.ReadLine()) != null) {
         // The line is lowercased before matching, so the returned server names are always
         // lowercase.
         Match match = theRegEx.Match(ResultLine.ToLower());
@@ -583,9 +587,10 @@ namespace Soldaza {
         // This skips past the 35-character hash suffix and the colon, so that Result starts at the
         // breach count. Example: for a 40-character hash, the offset is the index plus 36.
         Result = Result.Substring(Result.IndexOf(TextToCheck.Substring(5)) + TextToCheck.Length - 4);
-        // The count is read up to the next carriage return, so a match on the last line with no
-        // trailing CR makes IndexOf return -1 and Substring throw.
-        return intParse(Result.Substring(0, Result.IndexOf("\r")));
+        // The count is read up to the next carriage return, or to the end of the text when the
+        // match is on the last line with no trailing CR.
+        int einde = Result.IndexOf("\r");
+        return intParse(einde == -1 ? Result : Result.Substring(0, einde));
       }
       return 0;
     }
@@ -616,9 +621,9 @@ namespace Soldaza {
       else {
         cbDoel.SelectedIndex = -1;
         for (int teller = 0; teller < cbDoel.Items.Count; teller++) {
-          // Values are compared with == on object, which is a reference comparison. A boxed value
-          // equal to the item's value still finds no match unless it is the same object.
-          if (((ComboboxItem)cbDoel.Items[teller]).Value == Value) {
+          // Values are compared with object.Equals, so a boxed value equal to the item's value
+          // matches even when it is not the same object.
+          if (object.Equals(((ComboboxItem)cbDoel.Items[teller]).Value, Value)) {
             cbDoel.SelectedIndex = teller;
             break;
           }
