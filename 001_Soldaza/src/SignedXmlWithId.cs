@@ -21,10 +21,17 @@ namespace Soldaza
                 XmlNamespaceManager nsManager = new XmlNamespaceManager(doc.NameTable);
                 nsManager.AddNamespace("wsu", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd");
 
-                elem = doc.SelectSingleNode("//*[@wsu:Id=\"" + id + "\"]", nsManager) as XmlElement;
+                elem = doc.SelectSingleNode("//*[@wsu:Id=" + XPathLiteral(id) + "]", nsManager) as XmlElement;
             }
 
             return elem;
+        }
+
+        private static string XPathLiteral(string value)
+        {
+            if (!value.Contains("\"")) return "\"" + value + "\"";
+            if (!value.Contains("'")) return "'" + value + "'";
+            return "concat(\"" + value.Replace("\"", "\",'\"',\"") + "\")";
         }
 
     }
