@@ -127,10 +127,10 @@ namespace Build_App_Windows_Client
                         tfTmp.Alignment = XParagraphAlignment.Center;
                         // The social security code is only appended when the option is checked and
                         // a non-empty code was found.
-                        tfTmp.DrawString(kpWorker.Value + (cbSubOptionCommSocSecr.Checked && vl_SocSecCodes[kpWorker.Key] != "" ? " (" + vl_SocSecCodes[kpWorker.Key] + ")" : ""), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
-                        // The start date is shown without its year. The text is cut just before
-                        // the year and its separator. Example: "15-01-2024" becomes "15-01".
-                        tfTmp.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1) + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (vlLanguage == "FR" ? "Resumé" : "Overzicht"), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 95 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
+                        tfTmp.DrawString(kpWorker.Value + (cbSubOptionCommSocSecr.Checked && vl_SocSecCodes.ContainsKey(kpWorker.Key) && vl_SocSecCodes[kpWorker.Key] != "" ? " (" + vl_SocSecCodes[kpWorker.Key] + ")" : ""), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
+                        // The start date is shown without its year. The year and its separator
+                        // are cut off. Example: "15-01-2024" becomes "15-01".
+                        tfTmp.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value) + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (vlLanguage == "FR" ? "Resumé" : "Overzicht"), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 95 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
                         // vlTop is the running vertical position. 20 is just below the 10 mm-high
                         // header boxes that start at 10.
                         float vlTop = 20;
@@ -343,8 +343,8 @@ namespace Build_App_Windows_Client
                                 xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                                 //Upper part:
                                 tfTmp.Alignment = XParagraphAlignment.Center;
-                                tfTmp.DrawString(kpWorker.Value + (cbSubOptionCommSocSecr.Checked && vl_SocSecCodes[kpWorker.Key] != "" ? " (" + vl_SocSecCodes[kpWorker.Key] + ")" : ""), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
-                                tfTmp.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1) + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (vlLanguage == "FR" ? "Resumé" : "Overzicht"), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 95 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
+                                tfTmp.DrawString(kpWorker.Value + (cbSubOptionCommSocSecr.Checked && vl_SocSecCodes.ContainsKey(kpWorker.Key) && vl_SocSecCodes[kpWorker.Key] != "" ? " (" + vl_SocSecCodes[kpWorker.Key] + ")" : ""), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
+                                tfTmp.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value) + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (vlLanguage == "FR" ? "Resumé" : "Overzicht"), fCalibriLargeTable, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(10 + 95 + 2), GeneralFunctions.mmPDF(10 + 2), GeneralFunctions.mmPDF(95 - 2 - 2), GeneralFunctions.mmPDF(10)));
                                 // Layout restarts below the repeated header.
                                 // vlTopStatusRectangleInMM is reset too, so the ongoing week band
                                 // continues from the top of the new page.
@@ -524,6 +524,13 @@ namespace Build_App_Windows_Client
                 GeneralFunctions.SchrijfNaarLog("ReportOverviewCreateWeek Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
                 MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
             }
+        }
+
+        private static string ShortDateWithoutYear(DateTime vlDate)
+        {
+            // The year and the separators beside it leave the short date pattern, so a year that
+            // stands first, or has two digits, goes too.
+            return vlDate.ToString(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.Replace("y", "").Trim(' ', '.', '/', '-'));
         }
     }
 }
