@@ -41,6 +41,7 @@ namespace Build_App_Windows_Client
                     // pass the counter is 0, so a refresh happens at once if the status view is
                     // showing.
                     if (InCurrentStatus && (tellertje % 60 == 0 || RefreshScreenNow))
+                    this.Invoke((MethodInvoker)delegate
                     {
                         // The flag is cleared before the fetch, so a request made during the fetch
                         // still triggers one more refresh.
@@ -140,7 +141,7 @@ namespace Build_App_Windows_Client
                                 GenerateCurrentStatusImageVehicles();
                             }
                         }
-                    }
+                    });
                 }
                 catch (Exception ex)
                 {
@@ -200,13 +201,10 @@ namespace Build_App_Windows_Client
                         // is decoded and then decompressed before GDI+ reads it.
                         string Image64 = ASC.GenerateStatusImagev2(CustomerID, Password, "Workers", dtIDs, this.pbCurrentStatus.Width, this.pbCurrentStatus.Height, 1);
                         Byte[] GomprimeerdeAankomend = Convert.FromBase64String(Image64);
-                        using (MemoryStream m = new MemoryStream(GeneralFunctions.Decompress(GomprimeerdeAankomend)))
-                        {
-                            // Image.FromStream generally needs its stream to stay open for the
-                            // image's lifetime. Here the stream is disposed right after the image
-                            // is assigned.
-                            pbCurrentStatus.Image = Image.FromStream(m);
-                        }
+                        MemoryStream m = new MemoryStream(GeneralFunctions.Decompress(GomprimeerdeAankomend));
+                        // Image.FromStream generally needs its stream to stay open for the
+                        // image's lifetime. Here the stream is left open for the image.
+                        pbCurrentStatus.Image = Image.FromStream(m);
                     }
                 }
             }
@@ -257,10 +255,8 @@ namespace Build_App_Windows_Client
                         // server.
                         string Image64 = ASC.GenerateStatusImagev2(CustomerID, Password, "Vehicle", dtIDs, this.pbCurrentStatus.Width, this.pbCurrentStatus.Height, 1);
                         Byte[] GomprimeerdeAankomend = Convert.FromBase64String(Image64);
-                        using (MemoryStream m = new MemoryStream(GeneralFunctions.Decompress(GomprimeerdeAankomend)))
-                        {
-                            pbCurrentStatus.Image = Image.FromStream(m);
-                        }
+                        MemoryStream m = new MemoryStream(GeneralFunctions.Decompress(GomprimeerdeAankomend));
+                        pbCurrentStatus.Image = Image.FromStream(m);
                     }
                 }
             }
