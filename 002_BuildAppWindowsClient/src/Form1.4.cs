@@ -452,9 +452,8 @@ namespace Build_App_Windows_Client
 
         /// <summary>
         /// Runs on a worker thread started from dgTrips_SelectionChanged, one thread per selection
-        /// change. Only the final image assignment is routed through SetPictureBoxImageonUIThread;
-        /// the grid reads and the placeholder assignments above touch controls from this thread
-        /// directly.
+        /// change. Image assignments are routed through SetPictureBoxImageonUIThread; the grid
+        /// and size reads are made from this thread directly.
         /// </summary>
         private void GetTrip()
         {
@@ -462,12 +461,12 @@ namespace Build_App_Windows_Client
             {
                 // Cleared to a 1x1 bitmap first so a map from an earlier selection is not left
                 // showing while the new one loads, or when the selection is not exactly one row.
-                pbTrips.Image = new Bitmap(1, 1);
+                GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, new Bitmap(1, 1));
                 // A map is requested only for a single selected trip; with zero or several rows
                 // selected only the blank placeholder remains.
                 if (dgTrips.SelectedRows.Count == 1)
                 {
-                    pbTrips.Image = new Bitmap(1, 1);
+                    GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, new Bitmap(1, 1));
                     using (LinkClient ws = new LinkClient())
                     {
                         // The map size is taken from pbCurrentStatus, not pbTrips. Both picture
@@ -479,12 +478,9 @@ namespace Build_App_Windows_Client
                         {
                             byte[] imageBytes = Convert.FromBase64String(b64Image);
                             // Image.FromStream needs its stream to stay open for the life of the
-                            // image. Here the stream is disposed as soon as the image has been
-                            // handed over.
-                            using (MemoryStream ms = new MemoryStream(imageBytes))
-                            {
-                                GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, Image.FromStream(ms));
-                            }
+                            // image. Here the stream is left open for the image to use.
+                            MemoryStream ms = new MemoryStream(imageBytes);
+                            GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, Image.FromStream(ms));
                         }
                     }
                 }
