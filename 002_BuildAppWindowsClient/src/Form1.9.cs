@@ -130,7 +130,7 @@ namespace Build_App_Windows_Client
                         if (rbReportsMonthly.Checked)
                             tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         else if (rbReportsWeekly.Checked)
-                            tf.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1)
+                            tf.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value)
                                          + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont5, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         else if (rbReportsDaily.Checked)
                             tf.DrawString(dtpReportsTripWorkDay.Value.ToShortDateString() + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
@@ -335,7 +335,7 @@ namespace Build_App_Windows_Client
                                 if (rbReportsMonthly.Checked)
                                     tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                                 else if (rbReportsWeekly.Checked)
-                                    tf.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1)
+                                    tf.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value)
                                                  + " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont5, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                                 else if (rbReportsDaily.Checked)
                                     tf.DrawString(dtpReportsTripWorkDay.Value.ToShortDateString() + ": " + (language == "FR" ? "Prestations" : "Prestaties"), normalTahomaBoldFont6, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
