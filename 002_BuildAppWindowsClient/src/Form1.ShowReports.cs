@@ -123,10 +123,10 @@ namespace Build_App_Windows_Client
                             // The default employer from the settings is used only when no employer
                             // has been chosen yet or the employer box is empty. An employer picked
                             // earlier is kept when the view is refreshed.
-                            if (CurrentEmployerForSocSecr == 0 || cbLoonCodesEmployer.Text == "")
+                            if (CurrentEmployerForSocSecr == 0 || (string)Invoke(new Func<string>(() => cbLoonCodesEmployer.Text)) == "")
                             {
                                 CurrentEmployerForSocSecr = GeneralFunctions.Int64Parse(dtSettings.Rows[0]["EmployerID"].ToString());
-                                cbLoonCodesEmployer.Text = dtSettings.Rows[0]["Employer"].ToString();
+                                GeneralFunctions.SetTextControlonUIThread(cbLoonCodesEmployer, dtSettings.Rows[0]["Employer"].ToString());
                             }
                             GeneralFunctions.SetControlVisibleonUIThread(dgWorkerLoonCodes, false);
                             SetFullScreenText("Getting Unlinked Wage codes, please wait ... ");
@@ -506,6 +506,7 @@ namespace Build_App_Windows_Client
                             // on 17 March and a cell in column "5": 17 March + (5 - 17) days = 5
                             // March. The year and month always come from the picker, so this only
                             // works for cells in day columns of the month on screen.
+                            if (GeneralFunctions.intParse(cell.OwningColumn.Name) == 0) continue;
                             client.WorkerLoonCodeSet(CustomerID, Password, dtpLoonCodesMaand.Value.AddDays(GeneralFunctions.intParse(cell.OwningColumn.Name) - dtpLoonCodesMaand.Value.Day),
                             GeneralFunctions.Int64Parse(cell.OwningRow.Cells["WorkerID"].Value.ToString()), GeneralFunctions.Int64Parse(((Button)sender).Tag.ToString()), 1);
                         }
@@ -536,6 +537,7 @@ namespace Build_App_Windows_Client
                             // set. Column "5" with the picker on the 17th gives the 5th of the
                             // picked month. Each selected cell is one server call, and the grid is
                             // only reloaded after the last one.
+                            if (GeneralFunctions.intParse(cell.OwningColumn.Name) == 0) continue;
                             client.WorkerLoonCodeReset(CustomerID, Password, dtpLoonCodesMaand.Value.AddDays(GeneralFunctions.intParse(cell.OwningColumn.Name) - dtpLoonCodesMaand.Value.Day),
                             GeneralFunctions.Int64Parse(cell.OwningRow.Cells["WorkerID"].Value.ToString()), 1);
                         }
