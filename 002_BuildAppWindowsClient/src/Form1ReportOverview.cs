@@ -152,7 +152,7 @@ namespace Build_App_Windows_Client
                         tf.Alignment = XParagraphAlignment.Center;
                         // The code is appended in brackets only when the option is checked and the
                         // code is not empty.
-                        tf.DrawString(worker.Value + ((cbSubOptionCommSocSecr.Checked && workerSocSecDic[worker.Key] != "") ? " (" + workerSocSecDic[worker.Key] + ")" : ""), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
+                        tf.DrawString(worker.Value + ((cbSubOptionCommSocSecr.Checked && workerSocSecDic.ContainsKey(worker.Key) && workerSocSecDic[worker.Key] != "") ? " (" + workerSocSecDic[worker.Key] + ")" : ""), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (UserLang == "FR" ? "Resumé" : "Overzicht"), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         #endregion
 
@@ -421,7 +421,7 @@ namespace Build_App_Windows_Client
                                 gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                                 
                                 tf.Alignment = XParagraphAlignment.Center;
-                                tf.DrawString(worker.Value + ((cbSubOptionCommSocSecr.Checked && workerSocSecDic[worker.Key] != "") ? " (" + workerSocSecDic[worker.Key] + ")" : ""), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
+                                tf.DrawString(worker.Value + ((cbSubOptionCommSocSecr.Checked && workerSocSecDic.ContainsKey(worker.Key) && workerSocSecDic[worker.Key] != "") ? " (" + workerSocSecDic[worker.Key] + ")" : ""), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                                 tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (UserLang == "FR" ? "Resumé" : "Overzicht"), fontTitleSmallBold, XBrushes.Black, new XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
 
                                 // Row, week-block and day tops restart below the titles. A week
