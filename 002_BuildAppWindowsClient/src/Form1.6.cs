@@ -36,6 +36,7 @@ namespace Build_App_Windows_Client
                                 // picker's own day, so the result keeps the picker's month and
                                 // year. Example: picker on the 17th of a month and a column named
                                 // "5" gives 5 - 17 = -12 days, the 5th of that month.
+                                if (GeneralFunctions.intParse(dgvc.OwningColumn.Name) == 0) continue;
                                 DateTime dtWLC = dtpLoonCodesMaand.Value.AddDays(GeneralFunctions.intParse(dgvc.OwningColumn.Name) - dtpLoonCodesMaand.Value.Day);
 
                                 // Each selected cell makes its own service call, so ten selected

@@ -162,14 +162,14 @@ namespace Build_App_Windows_Client
                         gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                         tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
-                        tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
+                        tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict.ContainsKey(worker.Key) && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
                         new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
 
                         if (rbReportsMonthly.Checked)
                             tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (Taal == "FR" ? "Prestations" : "Prestaties"), font12b, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         else if (rbReportsWeekly.Checked)
-                            tf.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1) +
+                            tf.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value) +
                                   " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (Taal == "FR" ? "Prestations" : "Prestaties"), font10b, PdfSharp.Drawing.XBrushes.Black,
                               new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                         else if (rbReportsDaily.Checked)
@@ -315,14 +315,14 @@ namespace Build_App_Windows_Client
                                 gfx.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
 
                                 tf.Alignment = PdfSharp.Drawing.Layout.XParagraphAlignment.Center;
-                                tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
+                                tf.DrawString(worker.Value + (cbSubOptionCommSocSecr.Checked && SocSecrDict.ContainsKey(worker.Key) && SocSecrDict[worker.Key] != "" ? " (" + SocSecrDict[worker.Key] + ")" : ""), font12b, PdfSharp.Drawing.XBrushes.Black,
                                 new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
 
                                 if (rbReportsMonthly.Checked)
                                     tf.DrawString(dtpReportsTripWorkMonthStart.Value.ToString("MMMM yyyy") + ": " + (Taal == "FR" ? "Prestations" : "Prestaties"), font12b, PdfSharp.Drawing.XBrushes.Black,
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                                 else if (rbReportsWeekly.Checked)
-                                    tf.DrawString(dtpReportsTripWorkWeekStart.Value.ToShortDateString().Substring(0, dtpReportsTripWorkWeekStart.Value.ToShortDateString().IndexOf(dtpReportsTripWorkWeekStart.Value.Year.ToString()) - 1) +
+                                    tf.DrawString(ShortDateWithoutYear(dtpReportsTripWorkWeekStart.Value) +
                                           " - " + dtpReportsTripWorkWeekEnd.Value.ToShortDateString() + ": " + (Taal == "FR" ? "Prestations" : "Prestaties"), font10b, PdfSharp.Drawing.XBrushes.Black,
                                       new PdfSharp.Drawing.XRect(GeneralFunctions.mmPDF(107), GeneralFunctions.mmPDF(12), GeneralFunctions.mmPDF(91), GeneralFunctions.mmPDF(10)));
                                 else if (rbReportsDaily.Checked)
