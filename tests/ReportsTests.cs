@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -155,6 +156,16 @@ namespace Tests
                 return true;
             }), "no line with " + string.Join(" .. ", parts) + " in:\n" + text);
 
+        /// <summary>Report with a short date that puts the year first, as some machines do.</summary>
+        (List<string> Messages, List<string> Pages) ReportYearFirst(string handler)
+        {
+            CultureInfo yearFirst = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            yearFirst.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            CultureInfo.DefaultThreadCurrentCulture = yearFirst;
+            try { return Report(handler); }
+            finally { CultureInfo.DefaultThreadCurrentCulture = null; }
+        }
+
         #endregion
 
         [Fact]
@@ -216,9 +227,12 @@ namespace Tests
             {
                 Period(period);
                 ForWorker(period == "month" ? null : Worker);
-                var (messages, pages) = Report("btnReportOverviewWorker_Click");
+                var (messages, pages) = period == "month" ? Report("btnReportOverviewWorker_Click") : ReportYearFirst("btnReportOverviewWorker_Click");
                 Assert.Empty(messages);
                 string sheet = PagesOf(pages, Worker);
+                // The week's head leaves the year out of its first day, also where the year stands first.
+                if (period == "week")
+                    Assert.Contains(Ui.Field<DateTimePicker>(f, "dtpReportsTripWorkWeekStart").Value.ToString("MM-dd") + " - " + Day.ToString("yyyy-MM-dd"), sheet);
                 // The weekday heads the hour scale; the day's number stands under it.
                 Assert.Contains(Day.ToString("ddd"), sheet);
                 Assert.Contains(sheet.Split('\n'), l => l.Trim() == Day.Day.ToString());

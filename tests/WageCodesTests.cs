@@ -141,11 +141,11 @@ namespace Tests
 
         DataGridViewRow WorkerRow(string worker) => MonthGrid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Name"].Value?.ToString() == worker);
 
-        /// <summary>Selects the day cells of a worker and presses a button of the page.</summary>
+        /// <summary>Selects the day cells of a worker (day 0: the name cell) and presses a button of the page.</summary>
         void Press(string handler, object sender, string worker, params int[] days)
         {
             MonthGrid.ClearSelection();
-            foreach (int d in days) WorkerRow(worker).Cells[d.ToString(CultureInfo.InvariantCulture)].Selected = true;
+            foreach (int d in days) WorkerRow(worker).Cells[d == 0 ? "Name" : d.ToString(CultureInfo.InvariantCulture)].Selected = true;
             Reload(() => Ui.Invoke(f, handler, sender, EventArgs.Empty));
         }
 
@@ -217,9 +217,10 @@ namespace Tests
             Assert.All(Enumerable.Range(1, 31), d => Assert.Equal("", Cell(row, d.ToString(CultureInfo.InvariantCulture))));
             Assert.Equal(Color.LightGray.ToArgb(), row.Cells["2"].Style.BackColor.ToArgb());
 
-            Press("CustomLoonCodeButtonPRessed", Ui.Field<Button>(f, "btnWorkerLoonCodes01"), worker, 4, 5);
+            // The name cell in the selection gets no code.
+            Press("CustomLoonCodeButtonPRessed", Ui.Field<Button>(f, "btnWorkerLoonCodes01"), worker, 0, 4, 5);
             using (Ui.AnswerModal<ZoekIets>(z => z.FindWhat == "Social Secretary Code", z => PickRow(z, "Wettelijke vakantie")))
-                Press("btnWorkerLoonCodesAndere_Click", null, worker, 6);
+                Press("btnWorkerLoonCodesAndere_Click", null, worker, 0, 6);
             Press("btnWorkerLoonCodesClear_Click", null, worker, 4);
 
             row = WorkerRow(worker);
@@ -230,6 +231,8 @@ namespace Tests
             Assert.Equal(Color.LightSkyBlue.ToArgb(), row.Cells["6"].Style.BackColor.ToArgb());
             Assert.Equal(Color.White.ToArgb(), row.Cells["4"].Style.BackColor.ToArgb());
             Assert.Equal("", Ui.Field<Label>(f, "lblWLCWarning").Text);
+            ShowMonthOverview(new DateTime(2024, 2, 15));
+            Assert.Equal("", Cell(WorkerRow(worker), "29"));
 
             // An employer without workers gets the program's message.
             ComboBox employers = Ui.Field<ComboBox>(f, "cbLoonCodesEmployer");
