@@ -14,5 +14,5 @@ if [ -f stubs/bin/Debug/net48/Stubs.exe ]; then
   sleep 3
 fi
 
-cd 002_BuildAppWindowsClient/bin/Debug/net48
+cd BuildAppWindowsClient/bin/Debug/net48
 mono BuildAppWindowsClient.exe

@@ -1,5 +1,5 @@
 // Stands in for the program's own server: the WCF service behind the client's contract
-// LinkToServer.ILink (002_BuildAppWindowsClient/src/LinkToServer/ILink.cs), on the address the
+// LinkToServer.ILink (BuildAppWindowsClient/src/LinkToServer/ILink.cs), on the address the
 // client's App.config names. Written from the client's calls (shared/notes/server-spec.md).
 // This file: the host, the store (one DataSet, one table per entity, written to an XML file after
 // every change), the login check, the seed and the helpers that write answers the way the client
