@@ -458,7 +458,7 @@ namespace Stubs
             return s < UtcInstant(stop) && e > UtcInstant(start);
         }
 
-        /// <summary>The worker's trips in the gap between two stays (J11: a trip there already).</summary>
+        /// <summary>The worker's trips in the gap between two stays (a trip there already).</summary>
         public string LocationsCheckExistingInBetween(long CustomerID, string Password, long WorkerID, DateTime StartTime, DateTime StopTime, int Version) =>
             Serve(CustomerID, Password, "", login =>
             {
@@ -468,7 +468,7 @@ namespace Stubs
                 return reply.ToString();
             });
 
-        /// <summary>The worker's site and office stays in the gap between two trips (J18: a stop there already).</summary>
+        /// <summary>The worker's site and office stays in the gap between two trips (a stop there already).</summary>
         public string TripsCheckExistingInBetween(long CustomerID, string Password, long WorkerID, DateTime StartTime, DateTime StopTime, int Version) =>
             Serve(CustomerID, Password, "", login =>
             {

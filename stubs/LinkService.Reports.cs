@@ -1,6 +1,6 @@
 // Stands in for the program's own server (contract LinkToServer.ILink), part 3: the figures behind
-// the PDF reports of the Report / Export tab: the worker timesheet (J35), the transport / mobility
-// sheet (J37), the worker overview (J39) and the site and office hours (J40, J42). Answers as
+// the PDF reports of the Report / Export tab: the worker timesheet, the transport / mobility
+// sheet, the worker overview and the site and office hours. Answers as
 // shared/notes/server-spec.md §2, §3.4, §3.5, §4.1 (WorkersGetOvertime*, WorkersGetLocationsPeriod),
 // §4.2/§4.3 (Werven/KantorenGetHoursPeriod*), §4.5 (VehiclesGetUsage), §4.13 (ReportTripsPeriod*)
 // and §4.14 (WorkersGetOverviewPeriod*) describe them.
@@ -50,7 +50,7 @@ namespace Stubs
 {
     public partial class LinkService
     {
-        #region Timesheet (J35): WorkersGetOvertimePeriod*, WorkersGetOvertimeOnDate, WorkersGetLocationsPeriod
+        #region Timesheet: WorkersGetOvertimePeriod*, WorkersGetOvertimeOnDate, WorkersGetLocationsPeriod
 
         /// <summary>Workers with time clocked, work from home or a site or office stay in the period.</summary>
         public string WorkersGetOvertimePeriodAvailable(long CustomerID, string Password, DateTime Start, DateTime End, int Version) =>
@@ -110,7 +110,7 @@ namespace Stubs
 
         #endregion
 
-        #region Transport sheet (J37): ReportTripsPeriod*, VehiclesGetUsage
+        #region Transport sheet: ReportTripsPeriod*, VehiclesGetUsage
 
         /// <summary>Workers whose transport sheet has trips in the period (registered or standard ones).</summary>
         public string ReportTripsPeriodAvailable(long CustomerID, string Password, DateTime Start, DateTime End, int Version) =>
@@ -175,7 +175,7 @@ namespace Stubs
 
         #endregion
 
-        #region Worker overview (J39): WorkersGetOverviewPeriod*
+        #region Worker overview: WorkersGetOverviewPeriod*
 
         /// <summary>Workers with any closed registration in the period.</summary>
         public string WorkersGetOverviewPeriodAvailable(long CustomerID, string Password, DateTime Start, DateTime End, int Version) =>
@@ -208,7 +208,7 @@ namespace Stubs
 
         #endregion
 
-        #region Site and office hours (J40, J42): Werven/KantorenGetHoursPeriod*
+        #region Site and office hours: Werven/KantorenGetHoursPeriod*
 
         public string WervenGetHoursPeriodAvailable(long CustomerID, string Password, DateTime Start, DateTime End, int Version) =>
             Serve(CustomerID, Password, "", login => ReportFigures.PlacesWith(WerfLog, CustomerID, Start, End));

@@ -1,6 +1,6 @@
 // Stands in for the program's own server (contract LinkToServer.ILink), part 3 (Report / Export):
-// the detection of missing trips (J44) and the wage codes per worker and day with their month
-// overview and the export for the social secretariat (J45, J46). Answers as
+// the detection of missing trips and the wage codes per worker and day with their month
+// overview and the export for the social secretariat. Answers as
 // shared/notes/server-spec.md §2 and §4.14 (TripsDetectMissing), §4.17 describe them. Computed from
 // the registrations of LinkService.Activity.cs (WerfLog, KantoorLog, Trips, Tikklok, Pauzes) and the
 // workers, places, employers, wage codes and settings of LinkService.Data.cs.

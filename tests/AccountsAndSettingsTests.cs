@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J02/J03 linked customer accounts, J48 global settings, J49 custom wage-code buttons, J50
-    /// logins and J51 subscription.
+    /// Linked customer accounts, global settings, custom wage-code buttons, logins and
+    /// subscription.
     /// </summary>
     [Collection("Program")]
     public class AccountsAndSettingsTests
@@ -49,7 +49,7 @@ namespace Tests
             return f;
         }
 
-        #region J02 / J03 linked customer accounts
+        #region Linked customer accounts
 
         [Fact]
         public void AnAccountAddedThroughSplashIsSwitchedTo()
@@ -136,7 +136,7 @@ namespace Tests
 
         #endregion
 
-        #region J48 global settings
+        #region Global settings
 
         [Fact]
         public void GlobalSettingsAreCheckedSavedAndReadBack()
@@ -202,7 +202,7 @@ namespace Tests
 
         #endregion
 
-        #region J49 custom wage-code buttons
+        #region Custom wage-code buttons
 
         [Fact]
         public void ACustomWageCodeButtonTakesTheCodePickedForIt()
@@ -235,7 +235,7 @@ namespace Tests
 
         #endregion
 
-        #region J50 logins
+        #region Logins
 
         [Fact]
         public void LoginsAreAddedWithTheirAccessChangedAndDeleted()
@@ -298,7 +298,7 @@ namespace Tests
 
         #endregion
 
-        #region J51 subscription
+        #region Subscription
 
         [Fact]
         public void SubscriptionShowsThePriceAndSavingAnOptionIsRefused()

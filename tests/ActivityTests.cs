@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J08-J19: the Activity tab. Every registration is entered through the program's own dialogs
+    /// The Activity tab. Every registration is entered through the program's own dialogs
     /// (TikklokEdit, PauzesEdit, ThuisWerkEdit, WerfLogEdit, KantoorLogEdit, TripsEdit), and the
     /// employer, workers, sites and offices they need through the Manage Data dialogs. Each test has
     /// its own worker, so the worker view shows only its own registrations.
@@ -128,7 +128,7 @@ namespace Tests
         #endregion
 
         [Fact]
-        public void J08_TheSixGridsShowAWorkersMonthAndEveryWorkersDay()
+        public void TheSixGridsShowAWorkersMonthAndEveryWorkersDay()
         {
             string worker = NewWorker("J08");
             Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "07:30", "16:00")));
@@ -160,7 +160,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J09_SiteAndOfficeStaysAreAddedOpenedChangedAndDeleted()
+        public void SiteAndOfficeStaysAreAddedOpenedChangedAndDeleted()
         {
             string worker = NewWorker("J09");
             Assert.Contains("No site selected", Enter<WerfLogEdit>("btnSiteLogAdd_Click", d => Times(d, "08:00", "10:00")));
@@ -187,7 +187,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_OfficeStaysBecomeSiteStaysAndBack()
+        public void OfficeStaysBecomeSiteStaysAndBack()
         {
             NewWorker("J10");
             Assert.Empty(AddStay(true, OfficeA, "08:00", "12:00"));
@@ -211,7 +211,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J11_ATripIsInsertedBetweenTwoStaysOnce()
+        public void ATripIsInsertedBetweenTwoStaysOnce()
         {
             NewWorker("J11");
             Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "07:00", "17:00")));
@@ -241,7 +241,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_PausesAreAddedChangedAndDeletedAndAStopBeforeTheStartIsRefused()
+        public void PausesAreAddedChangedAndDeletedAndAStopBeforeTheStartIsRefused()
         {
             NewWorker("J12");
             Assert.Equal(new[] { "Stop time cannot be before the start time" }, Enter<PauzesEdit>("btnPauzesAdd_Click", d => Times(d, "12:30", "12:00")));
@@ -261,7 +261,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_TimeRegistrationsKeepTheirScheduleAndAnEmptyStartIsRefused()
+        public void TimeRegistrationsKeepTheirScheduleAndAnEmptyStartIsRefused()
         {
             NewWorker("J13");
             Assert.Equal(new[] { "Start time cannot be empty" }, Enter<TikklokEdit>("button1_Click", d => Times(d, "", "16:00")));
@@ -288,7 +288,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J14_WorkFromHomeIsAddedAndOpenedAndNeedsAWorker()
+        public void WorkFromHomeIsAddedAndOpenedAndNeedsAWorker()
         {
             string worker = NewWorker("J14");
             ShowDate(Day);
@@ -306,7 +306,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J15_TripsAreAddedWithTheirDistanceAndOpenedAndNeedAMeansOfTransport()
+        public void TripsAreAddedWithTheirDistanceAndOpenedAndNeedAMeansOfTransport()
         {
             NewWorker("J15");
             Assert.Equal(new[] { "No means of transport selected" }, AddTrip("07:30", "08:10", "Dorpstraat 3 - 9200 Dendermonde", "Markt 5 - 3000 Leuven", ""));
@@ -323,7 +323,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J16_ASelectedTripIsDrawnOnTheMap()
+        public void ASelectedTripIsDrawnOnTheMap()
         {
             NewWorker("J16");
             Assert.Empty(AddTrip("07:30", "08:10", "Dorpstraat 3 - 9200 Dendermonde", "Markt 5 - 3000 Leuven", "DRIVER"));
@@ -335,7 +335,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J17_TripDistancesAreVerifiedOnce()
+        public void TripDistancesAreVerifiedOnce()
         {
             NewWorker("J17");
             Assert.Empty(AddTrip("07:30", "08:10", "Dorpstraat 3 - 9200 Dendermonde", "Markt 5 - 3000 Leuven", "DRIVER"));
@@ -350,7 +350,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J18_AStopIsInsertedBetweenTwoTripsAtANearbySiteOnce()
+        public void AStopIsInsertedBetweenTwoTripsAtANearbySiteOnce()
         {
             NewWorker("J18");
             Assert.Empty(AddTrip("07:30", "08:10", "Dorpstraat 3 - 9200 Dendermonde", "Markt 5 - 3000 Leuven", "DRIVER"));
@@ -381,7 +381,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J19_CleanDoublesKeepsOneOfTwoEqualRegistrations()
+        public void CleanDoublesKeepsOneOfTwoEqualRegistrations()
         {
             NewWorker("J19");
             Assert.Empty(Enter<PauzesEdit>("btnPauzesAdd_Click", d => Times(d, "12:00", "12:30")));

@@ -9,8 +9,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J04 workers' current status, J05 vehicles' current status, J06 link a new phone, J07 send a
-    /// message with J47 the message history. The status comes from registrations entered through
+    /// Workers' current status, vehicles' current status, link a new phone, send a message with
+    /// the message history. The status comes from registrations entered through
     /// the Activity dialogs.
     /// </summary>
     [Collection("Program")]
@@ -191,7 +191,7 @@ namespace Tests
             Ui.Invoke(f, "btnGPSHide_Click");
             Assert.Equal("Hide >>", Ui.Field<Button>(f, "btnGPSHide").Text);
 
-            // J05: the Vehicles sub-tab shows the vehicle where its driver is, moving.
+            // The Vehicles sub-tab shows the vehicle where its driver is, moving.
             TabControl tc = Ui.Field<TabControl>(f, "tcCurrentStatus");
             tc.SelectedTab = Ui.Field<TabPage>(f, "tpCurrentStatusVehicles");
             DataGridView gv = Ui.Field<DataGridView>(f, "dgCurrentStatusVehicles");
@@ -247,7 +247,7 @@ namespace Tests
             string worker = AddWorker(f, "Els " + tag, "Employer " + tag);
             Ui.Close(f);
 
-            // J07 with the option paid (it stays paid for the rest of the run: the stand-in has no unmark).
+            // Messages with the option paid (it stays paid for the rest of the run: the stand-in has no unmark).
             Stubs.LinkService.MarkOptionPaidForTest(1, "Messages");
             Stubs.LinkService.MarkOptionPaidForTest(1, "CommSocSecr");
             f = WorkersTests.OpenForm1();
@@ -261,7 +261,7 @@ namespace Tests
             Assert.Empty(Ui.CollectMessages(() => Ui.Invoke(mn, "btnOK_Click")));
             Ui.Pump(() => mn.IsDisposed);
 
-            // J47: Report / Export › Message History lists it; the filter finds it by its text.
+            // Report / Export › Message History lists it; the filter finds it by its text.
             Ui.Field<TabControl>(f, "tcReportExport").SelectedTab = Ui.Field<TabPage>(f, "tpMessageHistory");
             Ui.Field<TabControl>(f, "tabControl1").SelectedTab = Ui.Field<TabPage>(f, "tpReports");
             DataGridView h = Ui.Field<DataGridView>(f, "dgMessageHistory");

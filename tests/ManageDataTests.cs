@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J22-J25, J27, J28, J30-J34: the Manage Data tab (sites, offices, employers, vehicles, reasons
+    /// The Manage Data tab (sites, offices, employers, vehicles, reasons
     /// to stop, transport types), driven through Form1's handlers and the dialogs they open.
     /// </summary>
     [Collection("Program")]
@@ -84,7 +84,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J22_SitesListFilterActiveAddEditDelete()
+        public void SitesListFilterActiveAddEditDelete()
         {
             Form1 f = OpenOn("tpWerven");
             try
@@ -176,7 +176,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J23_SitesNearAnAddress()
+        public void SitesNearAnAddress()
         {
             Form1 f = OpenOn("tpWerven");
             try
@@ -218,7 +218,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J24_FixSiteCoordinatesGeocodesTheSelectedSites()
+        public void FixSiteCoordinatesGeocodesTheSelectedSites()
         {
             Form1 f = OpenOn("tpWerven");
             try
@@ -248,7 +248,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J25_BulkChangeOfSites()
+        public void BulkChangeOfSites()
         {
             Form1 f = OpenOn("tpWerven");
             try
@@ -346,7 +346,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J27_OfficesListFilterAddEditDelete()
+        public void OfficesListFilterAddEditDelete()
         {
             Form1 f = OpenOn("tpKantoren");
             try
@@ -386,7 +386,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J28_FixOfficeCoordinates()
+        public void FixOfficeCoordinates()
         {
             Form1 f = OpenOn("tpKantoren");
             try
@@ -409,7 +409,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J30_EmployersListFilterAddEditDelete()
+        public void EmployersListFilterAddEditDelete()
         {
             Form1 f = OpenOn("tpEmployers");
             try
@@ -470,7 +470,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J31_VehiclesWithOdometerReadings()
+        public void VehiclesWithOdometerReadings()
         {
             Form1 f = OpenOn("tpVehicles");
             try
@@ -532,7 +532,7 @@ namespace Tests
             });
 
         [Fact]
-        public void J32_QRLabelsOfTheSelectedVehicles()
+        public void QRLabelsOfTheSelectedVehicles()
         {
             Form1 f = OpenOn("tpVehicles");
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "qr-" + Run);
@@ -572,7 +572,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J33_ReasonsToStopListFilterAddEditDelete()
+        public void ReasonsToStopListFilterAddEditDelete()
         {
             Form1 f = OpenOn("tpReasonsToStop");
             try
@@ -646,7 +646,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J34_TransportTypesListFilterAddEditDelete()
+        public void TransportTypesListFilterAddEditDelete()
         {
             Form1 f = OpenOn("tpTransportTypes");
             try

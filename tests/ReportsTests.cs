@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J35, J37, J39, J40, J42: the PDF reports of Report / Export › Reports. One worker's day is
+    /// The PDF reports of Report / Export › Reports. One worker's day is
     /// entered once through the program's own dialogs (time clock, pause, a site and an office stay,
     /// three trips); each report is started with Form1's own handlers, written to a temp folder of
     /// the test's own ("tmp", as on Windows) and read back with pdftotext.
@@ -169,7 +169,7 @@ namespace Tests
         #endregion
 
         [Fact]
-        public void J35_TheTimesheetShowsTheDayAndItsOvertimeAndTheBalancesOnceOvertimeIsPaid()
+        public void TheTimesheetShowsTheDayAndItsOvertimeAndTheBalancesOnceOvertimeIsPaid()
         {
             Period("day");
             ForWorker(Worker);
@@ -208,7 +208,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J37_TheTransportSheetOfTheMonthSplitsTheKilometres()
+        public void TheTransportSheetOfTheMonthSplitsTheKilometres()
         {
             Period("month");
             ForWorker(null);
@@ -221,7 +221,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J39_TheOverviewOfTheMonthAndOfTheWeekDrawsTheDay()
+        public void TheOverviewOfTheMonthAndOfTheWeekDrawsTheDay()
         {
             foreach (string period in new[] { "month", "week" })
             {
@@ -243,7 +243,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J40_TheSiteHoursOfTheDayTakeThePauseOff()
+        public void TheSiteHoursOfTheDayTakeThePauseOff()
         {
             Period("day");
             Ui.Field<CheckBox>(f, "cbReportAllSites").Checked = true;
@@ -256,7 +256,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J42_TheOfficeHoursOfTheChosenOfficeAndAnEmptyWeek()
+        public void TheOfficeHoursOfTheChosenOfficeAndAnEmptyWeek()
         {
             Period("day");
             Ui.Field<CheckBox>(f, "cbReportAllOffices").Checked = false;

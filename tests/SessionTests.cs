@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J01: opening the back office for a customer.</summary>
+    /// <summary>Opening the back office for a customer.</summary>
     [Collection("Program")]
     public class SessionTests
     {

@@ -12,9 +12,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J44 missing trips, J45 the month overview of wage codes and J46 the wage-code export, on the
+    /// Missing trips, the month overview of wage codes and the wage-code export, on the
     /// Report / Export tab. The stays, time registrations, workers, places and settings they work
-    /// from are entered through the program's own dialogs; J45/J46 have the CommSocSecr option paid.
+    /// from are entered through the program's own dialogs; the wage codes have the CommSocSecr option paid.
     /// </summary>
     [Collection("Program")]
     public class WageCodesTests : Form1Test
@@ -154,7 +154,7 @@ namespace Tests
         #endregion
 
         [Fact]
-        public void J44_MissingTripsAreProposedBetweenStaysAndHomeAndTheChosenOneIsSaved()
+        public void MissingTripsAreProposedBetweenStaysAndHomeAndTheChosenOneIsSaved()
         {
             string worker = NewWorker("J44", "", defaultTrips: true);
             DateTime day = DateTime.Today.AddDays(-2);
@@ -207,7 +207,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J45_WageCodesAreAssignedWithTheButtonsAndOtherAndClearedInTheMonthOverview()
+        public void WageCodesAreAssignedWithTheButtonsAndOtherAndClearedInTheMonthOverview()
         {
             SetUpSocialSecretariat();
             string worker = NewWorker("J45", "4711");
@@ -246,7 +246,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J46_TheExportWritesOneLinePerCodeWithTheHoursAndListsWhatIsMissingFirst()
+        public void TheExportWritesOneLinePerCodeWithTheHoursAndListsWhatIsMissingFirst()
         {
             SetUpSocialSecretariat();
             string worker = NewWorker("J46", "4712"), without = NewWorker("J46b", "");

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>J20 workers and J21 bulk change of workers, through Manage Data › Workers.</summary>
+    /// <summary>Workers and the bulk change of workers, through Manage Data › Workers.</summary>
     [Collection("Program")]
     public class WorkersTests
     {
@@ -26,7 +26,7 @@ namespace Tests
 
         static string Unique() => Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        /// <summary>An employer for the workers of a test (the employers job is J30; here it is only needed data).</summary>
+        /// <summary>An employer for the workers of a test (the employers job has its own test; here it is only needed data).</summary>
         static string AddEmployer(string name)
         {
             using (LinkClient lc = new LinkClient())
