@@ -78,7 +78,7 @@ namespace Build_App_Windows_Client
                     using (LinkClient client = new LinkClient())
                     {
                         // Datum is converted as a date. StartTime and Stoptime are converted from
-                        // UTC to local time, so minute offsets at line 211 are in local time.
+                        // UTC to local time, so the minute offsets drawn below are in local time.
                         dtOverview = GeneralFunctions.ConvertXMLStringToDataTable(client.WorkersGetOverviewPeriod(CustomerID, Password, kpWorker.Key, vlStart, vlEnd, 1));
                         GeneralFunctions.ConvertXMLDateTimeAndTimeSpan(ref dtOverview, new List<string>() { "Datum" });
                         GeneralFunctions.ConvertXMLUTCDateToLocalDate(ref dtOverview, new List<string>() { "StartTime", "Stoptime" });
@@ -118,8 +118,8 @@ namespace Build_App_Windows_Client
                         XFont fOrbitronHuge = new XFont("Orbitron", 150, XFontStyle.Regular, fPdfOptions);
                         XFont fCalibriMiniTableTimes = new XFont("Calibri", 5, XFontStyle.Regular, fPdfOptions);
                         XTextFormatter tfTmp = new XTextFormatter(xGraph);
-                        // Sentinel meaning "no day seen yet". Its year 1900 is what line 138
-                        // tests, so the first row starts a day without flushing an empty one.
+                        // Sentinel meaning "no day seen yet". Its year 1900 is what the day check
+                        // below tests, so the first row starts a day without flushing an empty one.
                         DateTime vlMilestone = new DateTime(1900, 01, 01);
                         xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
                         xGraph.DrawRectangle(new XPen(XColors.Black, 1.5), GeneralFunctions.mmPDF(105), GeneralFunctions.mmPDF(10), GeneralFunctions.mmPDF(95), GeneralFunctions.mmPDF(10));
@@ -197,7 +197,7 @@ namespace Build_App_Windows_Client
                                             xGraph.DrawLine(new XPen(XColors.Black, 0.35f), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 4), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (fPos - vlMin))), GeneralFunctions.mmPDF(vlTop + 17));
                                         }
                                         // Shaded bands at 5, 8, 11 and 14 mm below the day top.
-                                        // They match the row offsets chosen at line 221 and the
+                                        // They match the row offsets chosen below and the
                                         // punch row at 13.8/14 mm.
                                         for (int iPosMore = 5; iPosMore <= 14; iPosMore += 3)
                                         {
@@ -216,7 +216,7 @@ namespace Build_App_Windows_Client
                                         for (int iLijn = 0; iLijn < vlTempStartTouringInMinutesAfter6Alkleuraantal.Count; iLijn++)
                                         {
                                             // A translucent rectangle 0.2 mm larger on each side
-                                            // is drawn first as a halo. The solid bar at line 176
+                                            // is drawn first as a halo. The solid bar drawn after
                                             // is then painted over it.
                                             xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(Color.FromArgb(75, vlTempColorKleurWorkDelineAlkleuraantal[iLijn]).ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin)) - 0.20f), GeneralFunctions.mmPDF(vlTop + 13.8f), GeneralFunctions.mmPDF((vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])) + 0.40f), GeneralFunctions.mmPDF(2.4f));
                                             xGraph.DrawRectangle(new XSolidBrush(XColor.FromArgb(vlTempColorKleurWorkDelineAlkleuraantal[iLijn].ToArgb())), GeneralFunctions.mmPDF(vlGridInCM[2] + (vlInMinutes * (vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn] - vlMin))), GeneralFunctions.mmPDF(vlTop + 14), GeneralFunctions.mmPDF(vlInMinutes * (vlTempEndTouringInMinutesAfter6Alkleuraantal[iLijn] - vlTempStartTouringInMinutesAfter6Alkleuraantal[iLijn])), GeneralFunctions.mmPDF(2));
@@ -390,7 +390,7 @@ namespace Build_App_Windows_Client
                             }
                         }
                         // After the last row the final day is still pending. This repeats the
-                        // per-day drawing at lines 140–196, so changes there must be mirrored
+                        // per-day drawing in the row loop above, so changes there must be mirrored
                         // here.
                         foreach (float fPosN in vlDaysInCM) { xGraph.DrawLine(new XPen(XColors.Black, 0.50), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTopDayRectangleInMM), GeneralFunctions.mmPDF(fPosN), GeneralFunctions.mmPDF(vlTop)); }
                         if ((vlTempStartTouringInMinutesAfter6.Count > 0) || (vlTempStartTouringInMinutesAfter6Alkleuraantal.Count > 0))
@@ -488,7 +488,7 @@ namespace Build_App_Windows_Client
                     }
                     else
                     {
-                        // A worker without overview rows gets no page. The page added at line 67
+                        // A worker without overview rows gets no page. The page added for the worker
                         // is taken out again.
                         fpdf.Pages.Remove(fPageTmp);
                     }
