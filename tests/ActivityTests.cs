@@ -131,7 +131,7 @@ namespace Tests
         public void TheSixGridsShowAWorkersMonthAndEveryWorkersDay()
         {
             string worker = NewWorker("J08");
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "07:30", "16:00")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, "07:30", "16:00")));
             Assert.Empty(Enter<PauzesEdit>("btnPauzesAdd_Click", d => Times(d, "12:00", "12:30")));
             Assert.Empty(Enter<ThuisWerkEdit>("btnThuisWerkAdd_Click", d => Times(d, "16:00", "17:00")));
             Assert.Empty(AddStay(false, SiteA, "08:00", "11:00"));
@@ -214,7 +214,7 @@ namespace Tests
         public void ATripIsInsertedBetweenTwoStaysOnce()
         {
             NewWorker("J11");
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "07:00", "17:00")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, "07:00", "17:00")));
             Assert.Empty(AddStay(false, SiteA, "08:00", "10:00"));
             Assert.Empty(AddStay(true, OfficeA, "11:00", "12:00"));
             DataGridView dg = Tab("tpLocationLog", "dgLocationLog");
@@ -264,15 +264,15 @@ namespace Tests
         public void TimeRegistrationsKeepTheirScheduleAndAnEmptyStartIsRefused()
         {
             NewWorker("J13");
-            Assert.Equal(new[] { "Start time cannot be empty" }, Enter<TikklokEdit>("button1_Click", d => Times(d, "", "16:00")));
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d =>
+            Assert.Equal(new[] { "Start time cannot be empty" }, Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, "", "16:00")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d =>
             {
                 Times(d, "08:10", "16:00");
                 Text(d, "tbShouldStart", "08:00");
                 Text(d, "tbShouldStop", "16:30");
                 Text(d, "tbReasonTooShort", "doctor");
             }));
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "17:00", "")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, "17:00", "")));
 
             DataGridView dg = Tab("tpTikklok", "dgTikklok");
             List<DataGridViewRow> rows = Rows(dg);

@@ -51,7 +51,7 @@ namespace Tests
         /// <summary>Activity › Time registrations › Add New, for a worker chosen in the dialog.</summary>
         static void AddTikklok(Form1 f, string worker, DateTime day, string start, string stop, string shouldStart)
         {
-            Ui.Invoke(f, "button1_Click");
+            Ui.Invoke(f, "btnTikklokdAdd_Click");
             TikklokEdit te = Ui.Find<TikklokEdit>();
             WorkersTests.PickInZoekIets(te, "btnZoekWorker_Click", "Worker ID", worker);
             Ui.Control<DateTimePicker>(te, "dtpTikklok").Value = day;

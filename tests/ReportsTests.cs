@@ -60,7 +60,7 @@ namespace Tests
             // (a pause 10:00-10:30 there), at the office 13:00-15:00; 25.5 km to work, 12.3 km
             // during work and 26.0 km home.
             ShowWorker(Worker);
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, "07:00", "16:30")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, "07:00", "16:30")));
             Assert.Empty(Enter<PauzesEdit>("btnPauzesAdd_Click", d => Times(d, "10:00", "10:30")));
             Assert.Empty(AddStay(false, Site, "08:00", "11:00"));
             Assert.Empty(AddStay(true, Office, "13:00", "15:00"));

@@ -253,7 +253,7 @@ namespace Tests
             // The worked day: 07:30-16:30 with a pause of 45 minutes.
             DateTime worked = new DateTime(2024, 5, 6);
             ShowWorker(worker);
-            Assert.Empty(Enter<TikklokEdit>("button1_Click", d => Times(d, worked, "07:30", "16:30")));
+            Assert.Empty(Enter<TikklokEdit>("btnTikklokdAdd_Click", d => Times(d, worked, "07:30", "16:30")));
             Assert.Empty(Enter<PauzesEdit>("btnPauzesAdd_Click", d => Times(d, worked, "12:00", "12:45")));
 
             ShowMonthOverview(new DateTime(2024, 5, 20));

@@ -756,8 +756,8 @@ namespace Build_App_Windows_Client
             // The report is built on a separate thread so the form stays responsive while it runs.
             // Any UI updates from TripsWorkerMonthCreate have to be marshalled back to the UI
             // thread.
-            Thread thextrTripListtaFromJson = new Thread(TripsWorkerMonthCreate);
-            thextrTripListtaFromJson.Start();
+            Thread thrTripsWorkerMonthCreate = new Thread(TripsWorkerMonthCreate);
+            thrTripsWorkerMonthCreate.Start();
         }
     }
 }

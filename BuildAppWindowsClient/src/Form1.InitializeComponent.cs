@@ -968,7 +968,7 @@ namespace Build_App_Windows_Client
             btnTikklokdAdd.TabIndex = 43;
             btnTikklokdAdd.Text = "Add New";
             btnTikklokdAdd.UseVisualStyleBackColor = true;
-            btnTikklokdAdd.Click += button1_Click;
+            btnTikklokdAdd.Click += btnTikklokdAdd_Click;
             // 
             // dgTikklok
             // 

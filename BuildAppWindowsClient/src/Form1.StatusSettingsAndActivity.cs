@@ -685,7 +685,7 @@ namespace Build_App_Windows_Client
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnTikklokdAdd_Click(object sender, EventArgs e)
         {
             try
             {
