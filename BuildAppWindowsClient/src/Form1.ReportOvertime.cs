@@ -153,7 +153,6 @@ namespace Build_App_Windows_Client
                         XFont fontVetTitle = new XFont("Calibri", 22, XFontStyle.Regular, options);
                         XFont fontVetTitleBold = new XFont("Calibri", 22, XFontStyle.Bold, options);
                         XFont fontSuperTitle = new XFont("Orbitron", 150, XFontStyle.Regular, options);
-                        XFont fontDupatTxt = new XFont("Calibri", 5, XFontStyle.Regular, options);
                         PdfSharp.Drawing.Layout.XTextFormatter tf = new PdfSharp.Drawing.Layout.XTextFormatter(gfx);
 
                         DateTime DateOfWeek = new DateTime(1900, 1, 1);

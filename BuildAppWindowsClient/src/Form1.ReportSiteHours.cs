@@ -88,7 +88,6 @@ namespace Build_App_Windows_Client
                         List<float> columsEndMMP = new List<float>() { 14, 27, 95, 113, 131, 149, 167, 179, 199 };
                         XGraphics gfx = XGraphics.FromPdfPage(page);
                         XPdfFontOptions xOptions = new XPdfFontOptions(PdfFontEmbedding.Default);
-                        XFont normalwricollFont = new XFont("Orbitron", 14, XFontStyle.Regular, xOptions);
 
                         XFont headingFontVeryLarge = new XFont("Orbitron", 20, XFontStyle.Regular, xOptions);
 

@@ -100,8 +100,7 @@ namespace Soldaza {
     public DateTime ConvertLinuxTime(long LinuxTime) {
       // The epoch is built with an unspecified Kind, so the result carries no UTC marker even
       // though Unix seconds count from UTC.
-      DateTime returnDate = new DateTime(1970,1,1).AddSeconds((System.Int64)LinuxTime);
-      return returnDate;
+      return new DateTime(1970,1,1).AddSeconds(LinuxTime);
     }
     public DateTime HaalNISTTimeinUTC() {
       int Opnieuwgeprobeerd = 0;
