@@ -51,8 +51,7 @@ namespace Build_App_Windows_Client
                         string cDataset = LinkClient.WorkersGetCommonValues(Ouder.CustomerID, Ouder.Password, dtIDs, 1);
 
                         // Vertaal dit naar een dataset
-                        DataTable dt = new DataTable();
-                        dt = AF.ConvertXMLStringToDataTable(cDataset);
+                        DataTable dt = AF.ConvertXMLStringToDataTable(cDataset);
 
                         // Only the first row is read; it holds the values shared by the selected
                         // workers. With no rows, the dialog closes.

@@ -181,10 +181,9 @@ namespace Build_App_Windows_Client
 
                         using (LinkToServer.LinkClient Proxy = new LinkToServer.LinkClient())
                         {
-                            DataTable DT = new DataTable();
                             // Both times are sent as UTC. Any trip the server finds in this span
                             // blocks adding another one.
-                            DT = GeneralFunctions.ConvertXMLStringToDataTable(Proxy.LocationsCheckExistingInBetween(this.CustomerID, this.Password, WorkerID, StartTime.ToUniversalTime(), StopTime.ToUniversalTime(), 1));
+                            DataTable DT = GeneralFunctions.ConvertXMLStringToDataTable(Proxy.LocationsCheckExistingInBetween(this.CustomerID, this.Password, WorkerID, StartTime.ToUniversalTime(), StopTime.ToUniversalTime(), 1));
                             if (DT.Rows.Count > 0)
                             {
                                 MessageBox.Show("There is already a trip in between these locations, you cannot add another here");

@@ -250,8 +250,7 @@ namespace Build_App_Windows_Client
                 GeneralFunctions.SetControlVisibleonUIThread(dgGeneratedTrips, false);
                 using (LinkToServer.LinkClient LTS = new LinkClient())
                 {
-                    DataTable dt = new DataTable();
-                    dt = GeneralFunctions.ConvertXMLStringToDataTable(LTS.TripsDetectMissing(CustomerID, Password, dtStart, dtEnd, 1));
+                    DataTable dt = GeneralFunctions.ConvertXMLStringToDataTable(LTS.TripsDetectMissing(CustomerID, Password, dtStart, dtEnd, 1));
                     // The server sends start and stop times in UTC; they are turned into local
                     // time here before display and editing, and turned back with ToUniversalTime
                     // when saved.
@@ -353,11 +352,10 @@ namespace Build_App_Windows_Client
 
                         using (LinkToServer.LinkClient LTS = new LinkClient())
                         {
-                            DataTable dt = new DataTable();
                             // The server is asked about the gap in UTC, matching how trip times
                             // are stored; any site or office log already in that window blocks a
                             // second stop.
-                            dt = GeneralFunctions.ConvertXMLStringToDataTable(LTS.TripsCheckExistingInBetween(CustomerID, Password, WorkerID, dtStart.ToUniversalTime(), dtStop.ToUniversalTime(), 1));
+                            DataTable dt = GeneralFunctions.ConvertXMLStringToDataTable(LTS.TripsCheckExistingInBetween(CustomerID, Password, WorkerID, dtStart.ToUniversalTime(), dtStop.ToUniversalTime(), 1));
                             if (dt.Rows.Count > 0)
                             {
                                 MessageBox.Show("There is already a stop in between these trips, either a SiteLog or a OfficeLog, you cannot another here");

@@ -136,8 +136,7 @@ namespace Build_App_Windows_Client
                             dtWorkerLoonCodesUnlinked = GeneralFunctions.ConvertXMLStringToDataTable(client.WorkerLoonCodesUnlinked(CustomerID, Password, dtpLoonCodesMaand.Value, CurrentEmployerForSocSecr));
                             GeneralFunctions.SetTextControlonUIThread(lblWLCWarning, dtWorkerLoonCodesUnlinked.Rows.Count > 0 ? "Unlinked Wage codes used" : "");
                             SetFullScreenText("Getting Month overview from server, please wait ... ");
-                            DataTable dtWorkers = new DataTable();
-                            dtWorkers = GeneralFunctions.ConvertXMLStringToDataTable(client.WorkerLoonCodesMaandOverzicht(CustomerID, Password, dtpLoonCodesMaand.Value, CurrentEmployerForSocSecr));
+                            DataTable dtWorkers = GeneralFunctions.ConvertXMLStringToDataTable(client.WorkerLoonCodesMaandOverzicht(CustomerID, Password, dtpLoonCodesMaand.Value, CurrentEmployerForSocSecr));
                             // Datum is turned into a plain date here, before the loop below reads
                             // the day number from it with DateTime.Parse.
                             GeneralFunctions.ConvertXMLDateTimeToDate(ref dtWorkers, new List<string>() { "Datum" });
@@ -327,8 +326,7 @@ namespace Build_App_Windows_Client
             {
                 using (LinkToServer.LinkClient client = new LinkToServer.LinkClient())
                 {
-                    DataTable dtSocialeSecretariaten = new DataTable();
-                    dtSocialeSecretariaten = GeneralFunctions.ConvertXMLStringToDataTable(client.SocialSecretariesGet(CustomerID, Password, 1));
+                    DataTable dtSocialeSecretariaten = GeneralFunctions.ConvertXMLStringToDataTable(client.SocialSecretariesGet(CustomerID, Password, 1));
                     // The list is fetched again each time the drop-down opens, so it always shows
                     // the server's current entries.
                     GeneralFunctions.ComboBoxItemsFromDataTable(cbSettingsSociaalSecretariaat, dtSocialeSecretariaten, "Naam", "ID");
@@ -365,8 +363,7 @@ namespace Build_App_Windows_Client
             {
                 using (LinkToServer.LinkClient client = new LinkToServer.LinkClient())
                 {
-                    DataTable dt = new DataTable();
-                    dt = GeneralFunctions.ConvertXMLStringToDataTable(client.LoonCodesCustomButtonsGet(CustomerID, Password, 1));
+                    DataTable dt = GeneralFunctions.ConvertXMLStringToDataTable(client.LoonCodesCustomButtonsGet(CustomerID, Password, 1));
                     foreach (DataRow row in dt.Rows)
                     {
                         // Button numbers "1" to "10" each fill one button and its matching label.

@@ -117,11 +117,10 @@ namespace Build_App_Windows_Client
             {
                 using (LinkClient lc = new LinkClient())
                 {
-                    DataTable dt = new DataTable();
 
                     // The test call comes first. Any row it returns is an error message, and the
                     // export is held back until the list comes back empty.
-                    dt = GeneralFunctions.ConvertXMLStringToDataTable(lc.WorkerLoonCodesExportTest(CustomerID, Password, 1));
+                    DataTable dt = GeneralFunctions.ConvertXMLStringToDataTable(lc.WorkerLoonCodesExportTest(CustomerID, Password, 1));
                     if (dt.Rows.Count > 0)
                     {
                         // Picks the singular or plural wording from the row count.
@@ -137,11 +136,10 @@ namespace Build_App_Windows_Client
                     }
                     else
                     {
-                        DataTable dtExport = new DataTable();
 
                         // The export is asked for by the month in the picker, so it follows the
                         // same month shown in the grid.
-                        dtExport = GeneralFunctions.ConvertXMLStringToDataTable(lc.WorkerLoonCodesExport(CustomerID, Password, dtpLoonCodesMaand.Value, 1));
+                        DataTable dtExport = GeneralFunctions.ConvertXMLStringToDataTable(lc.WorkerLoonCodesExport(CustomerID, Password, dtpLoonCodesMaand.Value, 1));
                         if (dtExport.Rows.Count > 0)
                         {
                             string Inhoud = "";

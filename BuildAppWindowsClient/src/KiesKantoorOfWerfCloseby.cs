@@ -74,18 +74,16 @@ namespace Build_App_Windows_Client
 
                 using (LinkClient client = new LinkClient())
                 {
-                    DataTable dt = new DataTable();
                     // Latitude and Longitude must be set before the form loads; left at 0 they ask
                     // the server about the point 0, 0.
-                    dt = AF.ConvertXMLStringToDataTable(client.WervenGetCloseToLocation(Ouder.CustomerID, Ouder.Password, Latitude, Longitude, 1));
+                    DataTable dt = AF.ConvertXMLStringToDataTable(client.WervenGetCloseToLocation(Ouder.CustomerID, Ouder.Password, Latitude, Longitude, 1));
 
                     AF.SetDataGridViewTable(dgWerven, dt, "");
                     AF.DGF_MakeColumnsWritable(ref dt, ref dgWerven, new List<String>());
                     AF.DGF_HideColumns(dgWerven, new List<String>(new String[] { "Referentie", "Naam", "Distance (km)" }));
 
-                    DataTable dt1 = new DataTable();
 
-                    dt1 = AF.ConvertXMLStringToDataTable(client.KantorenGetCloseToLocation(Ouder.CustomerID, Ouder.Password, Latitude, Longitude, 1));
+                    DataTable dt1 = AF.ConvertXMLStringToDataTable(client.KantorenGetCloseToLocation(Ouder.CustomerID, Ouder.Password, Latitude, Longitude, 1));
 
                     AF.SetDataGridViewTable(dgKantoren, dt1, "");
                     AF.DGF_MakeColumnsWritable(ref dt1, ref dgKantoren, new List<String>());
