@@ -92,6 +92,34 @@ namespace Tests
         }
 
         [Fact]
+        public void WithoutMobilityAnEditKeepsTheStoredCommute()
+        {
+            // Customer 1 has no Mobility; the commute was stored while it had (here straight on the server).
+            string tag = Unique();
+            string employer = AddEmployer("Employer " + tag);
+            Soldaza.AlgemeneFuncties af = new Soldaza.AlgemeneFuncties();
+            using (LinkClient lc = new LinkClient())
+            {
+                long employerId = af.Int64Parse(af.ConvertXMLStringToDataTable(lc.ReportEmployers(1, Admin, 1)).Select("Name = '" + employer + "'")[0]["ID"].ToString());
+                Assert.Equal("OK", lc.WorkersAdd(1, Admin, "K" + tag, "Kees " + tag, employerId, af.Int64Parse(RRN1990), new DateTime(1990, 5, 17), "", "Veldstraat 10 - 9000 Gent", 51.05, 3.72,
+                    DateTime.Today, new DateTime(2100, 12, 31), 0, DateTime.Today, "", 12000, 900, 12500, 950, 0, "NL", "", 0, null, false, "", "", 1));
+            }
+            Workers w = new Workers(OpenForm1());
+            Ui.Field<TextBox>(w.Form, "tbWorkersFilter").Text = "K" + tag;
+            Ui.Invoke(w.Form, "dgWorkers_CellDoubleClick", w.Grid, new DataGridViewCellEventArgs(0, 0));
+            WorkerEdit we = Ui.Find<WorkerEdit>();
+            Assert.False(Ui.Control<TextBox>(we, "tbWoonWerkAfstand").Enabled);
+            Assert.Empty(Ui.CollectMessages(() => Ui.Invoke(we, "btnOK_Click")));
+            Ui.Pump(() => we.IsDisposed);
+            using (LinkClient lc = new LinkClient())
+            {
+                System.Data.DataRow stored = af.ConvertXMLStringToDataTable(lc.WorkersGetDetails(1, Admin, af.Int64Parse(w.Cell(0, "ID")), 1)).Rows[0];
+                Assert.Equal(new[] { "12000", "900", "12500", "950" }, new[] { "WoonWerkAfstand", "WoonWerkTijd", "WerkWoonAfstand", "WerkWoonTijd" }.Select(c => stored[c].ToString()));
+            }
+            Ui.Close(w.Form);
+        }
+
+        [Fact]
         public void WithMobilityTheCommuteToTheEmployerIsWorkedOutAndListed()
         {
             // A customer of its own with the Mobility option paid, so no other test sees the option.

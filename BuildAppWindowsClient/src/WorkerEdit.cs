@@ -267,26 +267,26 @@ namespace Build_App_Windows_Client
                             tbLongitude.Text = dtWorker.Rows[0]["HomeLongitude"].ToString();
                             dtpHireDate.Value = DateTime.Parse(dtWorker.Rows[0]["InDienst"].ToString());
                             dtpFireDate.Value = DateTime.Parse(dtWorker.Rows[0]["UitDienst"].ToString());
-                            // When a sub-option is off, its boxes are loaded empty rather than
-                            // with the stored value, and they are saved from that empty text.
-                            tbRecupUren.Text = Ouder.cbSubOptionOvertime.Checked ? dtWorker.Rows[0]["RecupUren"].ToString() : "";
+                            // When a sub-option is off, its boxes are disabled but keep the stored
+                            // value, so it is saved unchanged.
+                            tbRecupUren.Text = dtWorker.Rows[0]["RecupUren"].ToString();
                             dtpRecupUrenDatum.Value = DateTime.Parse(dtWorker.Rows[0]["RecupUrenDatum"].ToString());
                             tbInformation.Text = dtWorker.Rows[0]["Commentaar"].ToString();
-                            tbWoonWerkAfstand.Text = Ouder.cbSubOptionMobility.Checked ? dtWorker.Rows[0]["WoonWerkAfstand"].ToString() : "";
-                            tbWoonWerkTijd.Text = Ouder.cbSubOptionMobility.Checked ? dtWorker.Rows[0]["WoonWerkTijd"].ToString() : "";
-                            tbWerkWoonAfstand.Text = Ouder.cbSubOptionMobility.Checked ? dtWorker.Rows[0]["WerkWoonAfstand"].ToString() : "";
-                            tbWerkWoonTijd.Text = Ouder.cbSubOptionMobility.Checked ? dtWorker.Rows[0]["WerkWoonTijd"].ToString() : "";
+                            tbWoonWerkAfstand.Text = dtWorker.Rows[0]["WoonWerkAfstand"].ToString();
+                            tbWoonWerkTijd.Text = dtWorker.Rows[0]["WoonWerkTijd"].ToString();
+                            tbWerkWoonAfstand.Text = dtWorker.Rows[0]["WerkWoonAfstand"].ToString();
+                            tbWerkWoonTijd.Text = dtWorker.Rows[0]["WerkWoonTijd"].ToString();
                             VehiclesID = AF.Int64Parse(dtWorker.Rows[0]["VehicleID"].ToString());
                             // The vehicle box follows the stored vehicle. Its handler also enables
                             // the search button.
                             cbVehicle.Checked = VehiclesID!=0;
                             lblVehicle.Text = dtWorker.Rows[0]["Vehicle"].ToString();
                             cbTaal.Text = dtWorker.Rows[0]["Language"].ToString();
-                            tbSocSecrCode.Text = Ouder.cbSubOptionCommSocSecr.Checked ? dtWorker.Rows[0]["SocSecrCode"].ToString() : "";
+                            tbSocSecrCode.Text = dtWorker.Rows[0]["SocSecrCode"].ToString();
                             // The code is fixed once the worker exists. Only new workers can set
                             // it.
                             tbCode.Enabled = false;
-                            tbMaaltijdVergoeding.Text = Ouder.cbSubOptionCommSocSecr.Checked ? dtWorker.Rows[0]["MaaltijdVergoeding"].ToString() : "";
+                            tbMaaltijdVergoeding.Text = dtWorker.Rows[0]["MaaltijdVergoeding"].ToString();
                             // Only the exact lowercase string "true" checks the box.
                             cbAllowDefaultTrips.Checked = dtWorker.Rows[0]["AllowDefaultTrips"].ToString() == "true";
                             cbTransportType.Text = dtWorker.Rows[0]["DefaultStatusCode"].ToString();
