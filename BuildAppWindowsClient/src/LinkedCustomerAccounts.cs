@@ -167,12 +167,15 @@ namespace Build_App_Windows_Client
                 {
                     using (LinkClient client = new LinkClient())
                     {
-                        // The server delete runs before the grid removes the row; if it throws,
+                        // The server delete runs before the list is reloaded; if it throws,
                         // the catch reports it and e.Cancel stays false.
                         client.LinkedLoginsDelete(Ouder.CustomerID, Ouder.Password, AF.Int64Parse(e.Row.Cells["CustomerID"].Value.ToString()), e.Row.Cells["Login"].Value.ToString());
                         Ouder.dtLinkedLogins = AF.ConvertXMLStringToDataTable(client.LinkedLoginsGet(Ouder.CustomerID, Ouder.Password));
                     }
                     HaalLinkedLogins();
+                    // The grid now shows the server's list without the row; removing it again
+                    // would take the row at its place in the new list.
+                    e.Cancel = true;
                 }
             }
             catch (Exception ex)
