@@ -105,6 +105,7 @@ namespace Build_App_Windows_Client
             catch (Exception er)
             {
                 GeneralFunctions.SchrijfNaarLog("TripsWorkerMonthCreateCSV Fout: " + er.Message + "\r\n" + er.StackTrace, EventLogEntryType.Error, 0, false);
+                ResetFullScreenText();
                 MessageBox.Show(er.Message + "\n\n" + er.StackTrace);
             }
         }

@@ -891,13 +891,13 @@ namespace Build_App_Windows_Client
                     MessageBox.Show("No data available");
                 }
 
-                // Reached only on success. On an exception the full-screen text is not reset.
                 this.ResetFullScreenText();
             }
             catch (Exception ex)
             {
                 // Logs message and stack trace, then shows the same details in a message box.
                 GeneralFunctions.SchrijfNaarLog("TripsWorkerMonthCreate Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+                this.ResetFullScreenText();
                 MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
             }
 

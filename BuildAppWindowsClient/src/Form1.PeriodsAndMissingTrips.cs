@@ -316,6 +316,8 @@ namespace Build_App_Windows_Client
             catch (Exception Fout)
             {
                 GeneralFunctions.SchrijfNaarLog("GenerateMissingTrip Fout: " + Fout.Message + "\r\n" + Fout.StackTrace, EventLogEntryType.Error, 0);
+                GeneralFunctions.SetControlVisibleonUIThread(dgGeneratedTrips, true);
+                ResetFullScreenText();
                 MessageBox.Show(Fout.Message + "\r\n" + Fout.StackTrace);
             }
         }

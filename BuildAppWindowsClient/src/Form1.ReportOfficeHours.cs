@@ -481,9 +481,9 @@ namespace Build_App_Windows_Client
 			}
 			catch (Exception ex)
 			{
-				// Any failure is logged with its stack trace and also shown to the user. In that
-				// case, the full-screen text is not reset.
+				// Any failure is logged with its stack trace and also shown to the user.
 				GeneralFunctions.SchrijfNaarLog("ReportOfficeHoursCreate Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+				ResetFullScreenText();
 				MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
 			}
 		}

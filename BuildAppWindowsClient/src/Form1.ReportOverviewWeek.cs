@@ -522,6 +522,7 @@ namespace Build_App_Windows_Client
             catch (Exception ex)
             {
                 GeneralFunctions.SchrijfNaarLog("ReportOverviewCreateWeek Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+                ResetFullScreenText();
                 MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
             }
         }

@@ -447,14 +447,13 @@ namespace Build_App_Windows_Client
                     try { proc.Start(); } catch (System.ComponentModel.Win32Exception) { }
                 }
                 else { MessageBox.Show("No data available"); }
-                // The progress text is cleared only on success; the catch block leaves it as it
-                // was.
                 ResetFullScreenText();
             }
             catch (Exception ex)
             {
                 // The message and stack trace are written to the log and also shown to the user.
                 GeneralFunctions.SchrijfNaarLog("ReportSiteHoursCreate Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+                ResetFullScreenText();
                 MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
             }
         }

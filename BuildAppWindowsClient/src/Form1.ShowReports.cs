@@ -261,6 +261,8 @@ namespace Build_App_Windows_Client
             catch (Exception ex)
             {
                 GeneralFunctions.SchrijfNaarLog("BuildAppVehiclesAdd Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+                GeneralFunctions.SetControlVisibleonUIThread(dgWorkerLoonCodes, true);
+                ResetFullScreenText();
                 MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace);
             }
 

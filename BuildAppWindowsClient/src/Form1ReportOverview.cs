@@ -653,13 +653,13 @@ namespace Build_App_Windows_Client
                     MessageBox.Show("No data available");
                 }
 
-                // Reached only on success. After an exception the full-screen text is not reset.
                 ResetFullScreenText();
             }
             catch (Exception ex)
             {
                 // Logged with the stack trace, then the same details are shown to the user.
                 GeneralFunctions.SchrijfNaarLog("ReportOverviewCreateMonth Fout: " + ex.Message + "\r\n" + ex.StackTrace, EventLogEntryType.Error, 0, false);
+                ResetFullScreenText();
                 MessageBox.Show(ex.Message + "\n\n" + ex.StackTrace);
             }
         }
