@@ -232,7 +232,7 @@ namespace Tests
                 string sheet = PagesOf(pages, Worker);
                 // The week's head leaves the year out of its first day, also where the year stands first.
                 if (period == "week")
-                    Assert.Contains(Ui.Field<DateTimePicker>(f, "dtpReportsTripWorkWeekStart").Value.ToString("MM-dd") + " - " + Day.ToString("yyyy-MM-dd"), sheet);
+                    Assert.Contains(Ui.Field<DateTimePicker>(f, "dtpReportsTripWorkWeekStart").Value.ToString("MM-dd") + " - " + Ui.Field<DateTimePicker>(f, "dtpReportsTripWorkWeekEnd").Value.ToString("yyyy-MM-dd"), sheet);
                 // The weekday heads the hour scale; the day's number stands under it.
                 Assert.Contains(Day.ToString("ddd"), sheet);
                 Assert.Contains(sheet.Split('\n'), l => l.Trim() == Day.Day.ToString());
