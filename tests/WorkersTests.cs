@@ -34,6 +34,18 @@ namespace Tests
             return name;
         }
 
+        /// <summary>A worker stored straight on the server, as another device or an earlier option would store him.</summary>
+        static void AddWorker(string code, string name, string employer, int woonWerkAfstand = 0, int woonWerkTijd = 0, int werkWoonAfstand = 0, int werkWoonTijd = 0)
+        {
+            using (LinkClient lc = new LinkClient())
+            {
+                long employerId = long.Parse(new Soldaza.AlgemeneFuncties().ConvertXMLStringToDataTable(lc.ReportEmployers(1, Admin, 1))
+                    .Select("Name = '" + employer + "'")[0]["ID"].ToString());
+                Assert.Equal("OK", lc.WorkersAdd(1, Admin, code, name, employerId, 90051712331, new DateTime(1990, 5, 17), "", "Veldstraat 10 - 9000 Gent",
+                    51.05, 3.72, DateTime.Today, new DateTime(2100, 12, 31), 0, DateTime.Today, "", woonWerkAfstand, woonWerkTijd, werkWoonAfstand, werkWoonTijd, 0, "NL", "", 0, null, false, "", "", 1));
+            }
+        }
+
         [Fact]
         public void WorkerIsAddedFoundEditedWithItsWeekRegimeAndDeleted()
         {
@@ -94,16 +106,10 @@ namespace Tests
         [Fact]
         public void WithoutMobilityAnEditKeepsTheStoredCommute()
         {
-            // Customer 1 has no Mobility; the commute was stored while it had (here straight on the server).
+            // Customer 1 has no Mobility; the commute was stored while the option was on.
             string tag = Unique();
-            string employer = AddEmployer("Employer " + tag);
+            AddWorker("K" + tag, "Kees " + tag, AddEmployer("Employer " + tag), 12000, 900, 12500, 950);
             Soldaza.AlgemeneFuncties af = new Soldaza.AlgemeneFuncties();
-            using (LinkClient lc = new LinkClient())
-            {
-                long employerId = af.Int64Parse(af.ConvertXMLStringToDataTable(lc.ReportEmployers(1, Admin, 1)).Select("Name = '" + employer + "'")[0]["ID"].ToString());
-                Assert.Equal("OK", lc.WorkersAdd(1, Admin, "K" + tag, "Kees " + tag, employerId, af.Int64Parse(RRN1990), new DateTime(1990, 5, 17), "", "Veldstraat 10 - 9000 Gent", 51.05, 3.72,
-                    DateTime.Today, new DateTime(2100, 12, 31), 0, DateTime.Today, "", 12000, 900, 12500, 950, 0, "NL", "", 0, null, false, "", "", 1));
-            }
             Workers w = new Workers(OpenForm1());
             Ui.Field<TextBox>(w.Form, "tbWorkersFilter").Text = "K" + tag;
             Ui.Invoke(w.Form, "dgWorkers_CellDoubleClick", w.Grid, new DataGridViewCellEventArgs(0, 0));
@@ -165,15 +171,8 @@ namespace Tests
         {
             string tag = Unique();
             string employer = AddEmployer("Employer " + tag);
-            long employerId;
-            using (LinkClient lc = new LinkClient())
-            {
-                employerId = long.Parse(new Soldaza.AlgemeneFuncties().ConvertXMLStringToDataTable(lc.ReportEmployers(1, Admin, 1))
-                    .Select("Name = '" + employer + "'")[0]["ID"].ToString());
-                foreach (string n in new[] { "A", "B" })
-                    Assert.Equal("OK", lc.WorkersAdd(1, Admin, n + tag, "Bulk " + n + " " + tag, employerId, 90051712331, new DateTime(1990, 5, 17), "", "Veldstraat 10 - 9000 Gent",
-                        51.05, 3.72, DateTime.Today, new DateTime(2100, 12, 31), 0, DateTime.Today, "", 0, 0, 0, 0, 0, "NL", "", 0, null, false, "", "", 1));
-            }
+            foreach (string n in new[] { "A", "B" })
+                AddWorker(n + tag, "Bulk " + n + " " + tag, employer);
             Workers w = new Workers(OpenForm1());
             Ui.Field<TextBox>(w.Form, "tbWorkersFilter").Text = tag;
             Assert.Equal(2, w.Names.Length);
