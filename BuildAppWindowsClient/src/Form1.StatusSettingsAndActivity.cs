@@ -431,8 +431,10 @@ namespace Build_App_Windows_Client
             {
                 // The trip map is fetched off the UI thread so the grid stays responsive while the
                 // service renders the image. Quick selection changes can start several threads,
-                // and whichever finishes last sets the picture.
-                Thread te = new Thread(new ThreadStart(GetTrip));
+                // and whichever finishes last sets the picture. The selected trip is read here,
+                // on the grid's thread, because the grid may change while the thread runs.
+                string tripID = dgTrips.SelectedRows.Count == 1 ? dgTrips.SelectedRows[0].Cells["ID"].Value.ToString() : "";
+                Thread te = new Thread(() => GetTrip(tripID));
                 te.Start();
 
                 // Insert-stop is offered only when exactly two trips are selected and both belong
@@ -452,10 +454,11 @@ namespace Build_App_Windows_Client
 
         /// <summary>
         /// Runs on a worker thread started from dgTrips_SelectionChanged, one thread per selection
-        /// change. Image assignments are routed through SetPictureBoxImageonUIThread; the grid
-        /// and size reads are made from this thread directly.
+        /// change, with the ID of the single selected trip or "" for none or several. Image
+        /// assignments are routed through SetPictureBoxImageonUIThread; the size reads are made
+        /// from this thread directly.
         /// </summary>
-        private void GetTrip()
+        private void GetTrip(string tripID)
         {
             try
             {
@@ -464,7 +467,7 @@ namespace Build_App_Windows_Client
                 GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, new Bitmap(1, 1));
                 // A map is requested only for a single selected trip; with zero or several rows
                 // selected only the blank placeholder remains.
-                if (dgTrips.SelectedRows.Count == 1)
+                if (tripID != "")
                 {
                     GeneralFunctions.SetPictureBoxImageonUIThread(pbTrips, new Bitmap(1, 1));
                     using (LinkClient ws = new LinkClient())
@@ -472,7 +475,7 @@ namespace Build_App_Windows_Client
                         // The map size is taken from pbCurrentStatus, not pbTrips. Both picture
                         // boxes are kept square by their resize handlers, so the image comes back
                         // square but sized to the current-status view.
-                        string b64Image = ws.GenerateTripImage(CustomerID, Password, GeneralFunctions.Int64Parse(dgTrips.SelectedRows[0].Cells["ID"].Value.ToString()), pbCurrentStatus.Width, pbCurrentStatus.Height, "hybrid", 1);
+                        string b64Image = ws.GenerateTripImage(CustomerID, Password, GeneralFunctions.Int64Parse(tripID), pbCurrentStatus.Width, pbCurrentStatus.Height, "hybrid", 1);
                         // A null or empty reply means no image, and the placeholder stays.
                         if (!string.IsNullOrEmpty(b64Image))
                         {
